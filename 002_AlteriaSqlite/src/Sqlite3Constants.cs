@@ -6,7 +6,22 @@ namespace Alteria.Sqlite
         Float = 2,
         Text = 3,
         Blob = 4,
-        Null = 5
+        Null = 5,
+        SQLITE_INTEGER = Integer,
+        SQLITE_FLOAT = Float,
+        SQLITE_TEXT = Text,
+        SQLITE_BLOB = Blob,
+        SQLITE_NULL = Null
+    }
+
+    /// <summary>
+    /// The native result codes that Sqlite3Statement compares with.
+    /// </summary>
+    public static class Sqlite3ReturnCode
+    {
+        public const int SQLITE_OK = (int)Sqlite3Error.Ok;
+        public const int SQLITE_ROW = (int)Sqlite3Error.Row;
+        public const int SQLITE_DONE = (int)Sqlite3Error.Done;
     }
 
 

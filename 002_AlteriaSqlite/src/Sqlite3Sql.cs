@@ -62,7 +62,7 @@ namespace Alteria.Sqlite
             return sb.ToString();
         }
 
-        public static string CreateTable( string tableName, string[] columnDefs )
+        public static string CreateTable( string tableName, params string[] columnDefs )
         {
             if(String.IsNullOrEmpty(tableName))
             {

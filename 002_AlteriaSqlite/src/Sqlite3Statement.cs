@@ -159,9 +159,9 @@ namespace Alteria.Sqlite
         }
 
         // GetColumnType
-        public int GetColumnType(int idx)
+        public Sqlite3DataType GetColumnType(int idx)
         {
-            return Sqlite3NativeMethods.sqlite3_column_type(SafeHandle, idx);
+            return (Sqlite3DataType)Sqlite3NativeMethods.sqlite3_column_type(SafeHandle, idx);
         }
 
         // GetColumnValue
