@@ -22,6 +22,7 @@ namespace ProgressBar
         private Label rlbl_Message;
         private System.Windows.Forms.ProgressBar rpb_Main;
         private System.Windows.Forms.Timer timer1;
+        private bool shown = false;
 
         public UI(Object form)
         {
@@ -53,6 +54,7 @@ namespace ProgressBar
         private void EventsTimers()
         {
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.Shown += delegate { this.shown = true; };
         }
 
         void timer1_Tick(object sender, System.EventArgs e)
@@ -200,9 +202,9 @@ namespace ProgressBar
             waitingThread.IsBackground = false;
             waitingThread.Start(form);
 
-            // waitingForm is assigned on the new thread, and Invoke needs a created handle, so
-            // wait for both before touching the form.
-            while (waitingForm == null || !waitingForm.IsHandleCreated) { Thread.Sleep(10); }
+            // waitingForm is assigned on the new thread, and Invoke needs a created handle; under
+            // Mono a Stop before the window is shown leaves it on screen, so wait until it is shown.
+            while (waitingForm == null || !waitingForm.IsHandleCreated || !waitingForm.shown) { Thread.Sleep(10); }
 
             pause = false;
 
