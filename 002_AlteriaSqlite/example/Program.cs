@@ -1,14 +1,16 @@
 using System;
+using System.IO;
 using Alteria.Sqlite;
 
 namespace Example
 {
     class Program
     {
-        // Usage: AlteriaSqliteExample.exe [database file]
+        // Usage: AlteriaSqliteExample.exe [database file]; by default a file in the temp folder.
         static void Main(string[] args)
         {
-            string file = args.Length > 0 ? args[0] : "example.db";
+            string file = args.Length > 0 ? args[0] : Path.Combine(Path.GetTempPath(), "alteria-example.db");
+            Console.WriteLine("database: " + file);
             MetaTable table = new MetaTable();
             using (Sqlite3Connection conn = new Sqlite3Connection(file))
             {
