@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Newtonsoft.Json;
+using ElsaZa.Constans;
 
 namespace GestionDesStocks.Constans
 {
@@ -252,7 +253,7 @@ namespace GestionDesStocks.Constans
 
                 doc.Open();
                 iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.HELVETICA, iTextSharp.text.pdf.BaseFont.CP1252, false);
-                iTextSharp.text.Font f = new iTextSharp.text.Font(baseFont, 12.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
+                iTextSharp.text.Font f = new iTextSharp.text.Font(baseFont, 12.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
 
                 // When the setting is true the title row holds the logo on the left and the
                 // upper-cased type name on the right. When it is false only the type name is
@@ -313,8 +314,8 @@ namespace GestionDesStocks.Constans
                 }
                 Paragraph paragraph = new Paragraph();
 
-                Font gray = new Font((BaseFont)null, 9f, Font.BOLD, BaseColor.BLACK);
-                Font blue = new Font((BaseFont)null, 9f, Font.NORMAL, BaseColor.BLACK);
+                Font gray = new Font((BaseFont)null, 9f, Font.BOLD, BaseColor.Black);
+                Font blue = new Font((BaseFont)null, 9f, Font.NORMAL, BaseColor.Black);
                 paragraph.Alignment = Element.ALIGN_LEFT;
                 paragraph.Add(new iTextSharp.text.Chunk("\nClient     : ", gray));
                 string s = "";
@@ -369,34 +370,34 @@ namespace GestionDesStocks.Constans
                 table.HorizontalAlignment = Element.ALIGN_CENTER;
                 baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.TIMES_ROMAN, iTextSharp.text.pdf.BaseFont.CP1252, iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
-                f = new iTextSharp.text.Font((BaseFont)null, 10f, Font.BOLD, BaseColor.WHITE);
+                f = new iTextSharp.text.Font((BaseFont)null, 10f, Font.BOLD, BaseColor.White);
                 if (TypeDocumment != BONDE)
                 {
 
                     PdfPCell celld = new PdfPCell();
                     celld.PaddingBottom = 10;
                     celld.PaddingLeft = 5;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Désignations", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft = 20;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Quantité", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft =6;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Prix U.HT (" + devise + ")", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft = 30;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("TVA", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft =6;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Prix T.HT (" + devise + ")", f));
                     table.AddCell(celld);
                     // Relative widths: the description gets 30 parts and each of the four numeric
@@ -408,22 +409,22 @@ namespace GestionDesStocks.Constans
                     PdfPCell celld = new PdfPCell();
                     celld.PaddingBottom = 10;
                     celld.PaddingLeft = 5;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Désignation", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft = 5;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Quantité à commander", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft = 28;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new Paragraph("Quantié à livrer", f));
                     table.AddCell(celld);
                     table.SetWidths(new int[] { 30, 15, 15 });
                 }
-                f = new iTextSharp.text.Font((BaseFont)null, 8f, Font.NORMAL, BaseColor.BLACK);
+                f = new iTextSharp.text.Font((BaseFont)null, 8f, Font.NORMAL, BaseColor.Black);
 
                  if(ReadFromBinaryFile<bool>())
                  writer.PageEvent = new Footer();
@@ -469,7 +470,7 @@ namespace GestionDesStocks.Constans
                         // used by orders and quotes.
                         if(dtbl.Rows.Count>0)
                         {
-                            f = new iTextSharp.text.Font((BaseFont)null, 8f, Font.BOLD, BaseColor.WHITE);
+                            f = new iTextSharp.text.Font((BaseFont)null, 8f, Font.BOLD, BaseColor.White);
                             PdfPTable table2 = new PdfPTable(2);
                             PdfPTable table1 = new PdfPTable(dtbl.Columns.Count);
                             table2.WidthPercentage = 100;
@@ -477,21 +478,21 @@ namespace GestionDesStocks.Constans
                             PdfPCell cell = new PdfPCell();
                             cell.PaddingBottom = 10;
                             cell.PaddingLeft = 5;
-                            cell.BackgroundColor = BaseColor.GRAY;
+                            cell.BackgroundColor = BaseColor.Gray;
                             cell.AddElement(new iTextSharp.text.Chunk("Date de paiement", f));
                             table1.AddCell(cell);
                             cell = new PdfPCell();
                             cell.PaddingLeft = 5;
-                            cell.BackgroundColor = BaseColor.GRAY;
+                            cell.BackgroundColor = BaseColor.Gray;
                             cell.AddElement(new iTextSharp.text.Chunk("Prix (" + devise + ")", f));
                             table1.AddCell(cell);
                             cell = new PdfPCell();
                             cell.PaddingLeft = 5;
-                            cell.BackgroundColor = BaseColor.GRAY;
+                            cell.BackgroundColor = BaseColor.Gray;
                             cell.AddElement(new iTextSharp.text.Chunk("Type de paiement", f));
                             table1.AddCell(cell);
 
-                            f = new iTextSharp.text.Font((BaseFont)null, 8f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                            f = new iTextSharp.text.Font((BaseFont)null, 8f, iTextSharp.text.Font.NORMAL, BaseColor.Black);
                             string value;
                             for (int i = 0; i < dtbl.Rows.Count; i++)
                             {
@@ -576,7 +577,7 @@ namespace GestionDesStocks.Constans
                 }
 
                 Paragraph paragraph3 = new Paragraph();
-                blue = new Font(Font.FontFamily.TIMES_ROMAN, 11f, Font.NORMAL, BaseColor.BLACK);
+                blue = new Font(Font.TIMES_ROMAN, 11f, Font.NORMAL, BaseColor.Black);
                 paragraph3.Add(new iTextSharp.text.Chunk("\n"+rem, blue));
                 doc.Add(paragraph3);
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
+using ElsaZa.Constans;
 
 namespace GestionDesStocks.Constans
 {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.SQLite;
+using ElsaZa.Constans;
 
 namespace GestionDesStocks.Constans
 {

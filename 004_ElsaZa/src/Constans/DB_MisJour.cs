@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using ElsaZa.Properties;
 using System.Net;
 using System.IO;
+using GestionDesStocks.Constans;
 
 namespace ElsaZa.Constans
 {

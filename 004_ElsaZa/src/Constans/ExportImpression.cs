@@ -5,6 +5,7 @@ using ElsaZa.Properties;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.IO;
+using GestionDesStocks.Constans;
 
 
 namespace ElsaZa.Constans
@@ -26,7 +27,7 @@ namespace ElsaZa.Constans
         /// non-Latin text such as Arabic can be drawn. Imprimer changes its size and colour, so
         /// those changes carry over into later calls.
         /// </summary>
-        static iTextSharp.text.Font TotalFont = new iTextSharp.text.Font(BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, true), 14f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+        static iTextSharp.text.Font TotalFont = new iTextSharp.text.Font(BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, true), 14f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
         /// <summary>
         /// Writes the PDF to strPdfPath, overwriting any existing file, and then opens it with the
@@ -97,7 +98,7 @@ namespace ElsaZa.Constans
                 double buyTTC = 0;
                 double buyHT = 0;
                 TotalFont.Size = 10;
-                TotalFont.Color = iTextSharp.text.BaseColor.DARK_GRAY;
+                TotalFont.Color = iTextSharp.text.BaseColor.DarkGray;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     // When the date changes, the current day's table is written out and a new one
@@ -203,7 +204,7 @@ namespace ElsaZa.Constans
             table.AddCell(cell);
 
             document.Add(table);
-            TotalFont.Color = iTextSharp.text.BaseColor.BLACK;
+            TotalFont.Color = iTextSharp.text.BaseColor.Black;
 
             // Total ca
             table = new PdfPTable(1);
@@ -244,7 +245,7 @@ namespace ElsaZa.Constans
         /// </summary>
         static void setCell(string text)
         {                     
-            var myFont = new iTextSharp.text.Font(BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, true), 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+            var myFont = new iTextSharp.text.Font(BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, true), 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
                 PdfPCell cell = new PdfPCell();
                 cell.HorizontalAlignment = 1;
                 if (Settings.Default.Langue == "العربية") table.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
@@ -261,13 +262,13 @@ namespace ElsaZa.Constans
         /// </summary>
         static void setCellHeader(string text)
         {
-            var myFont = new iTextSharp.text.Font(BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, true), 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.WHITE);
+            var myFont = new iTextSharp.text.Font(BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, true), 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.White);
             PdfPCell cell = new PdfPCell();
             cell.HorizontalAlignment = 1;
             if (Settings.Default.Langue == "العربية") table.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
             cell.PaddingBottom = 10;
             cell.PaddingLeft = 5f;
-            cell.BackgroundColor = iTextSharp.text.BaseColor.GRAY;
+            cell.BackgroundColor = iTextSharp.text.BaseColor.Gray;
             Paragraph paragraph = new Paragraph(text, myFont);
             cell.AddElement(paragraph);
             table.AddCell(cell);
@@ -276,13 +277,13 @@ namespace ElsaZa.Constans
 
         static void setCellHeader2(string text)
         {
-            var myFont = new iTextSharp.text.Font(BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, true), 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.WHITE);
+            var myFont = new iTextSharp.text.Font(BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, true), 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.White);
             PdfPCell cell = new PdfPCell();
             cell.HorizontalAlignment = 1;
             if (Settings.Default.Langue == "العربية") table.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
             cell.PaddingBottom = 10;
             cell.PaddingLeft = 5f;
-            cell.BackgroundColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+            cell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
             Paragraph paragraph = new Paragraph(text, myFont);
             cell.AddElement(paragraph);
             table.AddCell(cell);

@@ -1,4 +1,3 @@
-using ElsaZa.Exceptions;
 using System;
 using System.Data;
 using System.Data.SQLite;
