@@ -21,12 +21,12 @@ namespace GestionDesStocks.Constans
         /// </summary>
         public static void Commande(int idCmd)
         {
-            string output = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Commandes";
+            string output = Path.Combine(Connection.Root, "Gstock", "Impression", "Commandes");
             if (!(Directory.Exists(output)))
             {
                 Directory.CreateDirectory(output);
             }
-            string pdf_file = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Commandes\\" + idCmd + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
+            string pdf_file = Path.Combine(output, idCmd + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf");
 
             // Five columns, in the order the table header expects: product, quantity, unit price,
             // VAT and line total. The line total is computed in SQL as price × quantity, for
@@ -42,12 +42,12 @@ namespace GestionDesStocks.Constans
         public static void Facture(int idFac)
         {
             int idBnd=Factures.GetFacureWithID(idFac).IdBonde;
-            string output = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Factures";
+            string output = Path.Combine(Connection.Root, "Gstock", "Impression", "Factures");
             if (!(Directory.Exists(output)))
             {
                 Directory.CreateDirectory(output);
             }
-            string pdf_file = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Factures\\" + idFac + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
+            string pdf_file = Path.Combine(output, idFac + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf");
 
             // The line total uses bp.qte (delivered), so it matches the Bonde totals printed below
             // the table.
@@ -59,12 +59,12 @@ namespace GestionDesStocks.Constans
         /// </summary>
         public static void Devie(int idDevi)
         {
-            string output = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Devies";
+            string output = Path.Combine(Connection.Root, "Gstock", "Impression", "Devies");
             if (!(Directory.Exists(output)))
             {
                 Directory.CreateDirectory(output);
             }
-            string pdf_file = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Devies\\"+idDevi+"_" + DateTime.Now.ToString("dd_MM_yyyy")  + ".pdf";
+            string pdf_file = Path.Combine(output, idDevi+"_" + DateTime.Now.ToString("dd_MM_yyyy")  + ".pdf");
 
             DataTable dtbl = Connection.AfichResult("select pc.produit, pc.Qte, pc.price, pc.tva, pc.price*pc.Qte from T_PrdDevie pc where pc.idDevie=" + idDevi);
             imprimer(3, dtbl, idDevi, pdf_file);
@@ -75,12 +75,12 @@ namespace GestionDesStocks.Constans
         /// </summary>
         public static void BondeL(int idBonde)
         {
-            string output = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Bon de livraison\\Bon_de_livraison";
+            string output = Path.Combine(Connection.Root, "Gstock", "Bon de livraison", "Bon_de_livraison");
             if (!(Directory.Exists(output)))
             {
                 Directory.CreateDirectory(output);
             }
-            string pdf_file = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Bon de livraison\\Bon_de_livraison\\" + idBonde + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
+            string pdf_file = Path.Combine(output, idBonde + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf");
 
             DataTable dtbl = Connection.AfichResult("select pc.produit,pc.Qte,bp.qte from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and idBonde =" + idBonde);
             imprimer(4, dtbl, idBonde, pdf_file);
@@ -649,7 +649,7 @@ namespace GestionDesStocks.Constans
         /// </summary>
         public static void WriteToBinaryFile<T>(T objectToWrite, bool append = false)
         {
-            string str = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\db\\setting";
+            string str = Path.Combine(Connection.Root, "Gstock", "db", "setting");
             using (Stream stream = File.Open(str, append ? FileMode.Append : FileMode.Create))
             using (StreamWriter streamWriter = new StreamWriter(stream))
             {
@@ -665,7 +665,7 @@ namespace GestionDesStocks.Constans
         /// </summary>
         public static T ReadFromBinaryFile<T>()
         {
-            string str = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\db\\setting";
+            string str = Path.Combine(Connection.Root, "Gstock", "db", "setting");
             {
                 try
                 {

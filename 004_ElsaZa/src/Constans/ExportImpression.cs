@@ -21,7 +21,7 @@ namespace ElsaZa.Constans
         /// table is current. Imprimer is therefore not reentrant.
         /// </summary>
         private static PdfPTable table;       
-        private static string fontPath = @"C:\Windows\Fonts\Arial.ttf";
+        private static string fontPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "Arial.ttf");
         /// <summary>
         /// A static font created once from the Arial file with the IDENTITY_H encoding, so
         /// non-Latin text such as Arabic can be drawn. Imprimer changes its size and colour, so
