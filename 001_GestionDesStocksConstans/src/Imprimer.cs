@@ -590,7 +590,7 @@ namespace GestionDesStocks.Constans
                 // open until it is collected, which locks the file.
                 writer.Close();
                 fs.Close();
-                Process.Start(strPdfPath);
+                Connection.Ouvrir(strPdfPath);
             }
             catch (Exception exx)
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 
 namespace ElsaZa.Constans
@@ -12,16 +13,28 @@ namespace ElsaZa.Constans
     static class Connection
     {
         /// <summary>
-        /// The drive the Gstock folder lives on: the system drive's root on Windows, the user's
-        /// home folder where the system folder is empty (Mono).
+        /// The folder Gstock lives in: the system drive's root on Windows, the user's home folder
+        /// ($HOME, read each time) where the system folder is empty (Mono).
         /// </summary>
         public static string Root
         {
             get
             {
                 string system = Environment.GetFolderPath(Environment.SpecialFolder.System);
-                return system == "" ? Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) : Path.GetPathRoot(system);
+                return system == "" ? Environment.GetEnvironmentVariable("HOME") : Path.GetPathRoot(system);
             }
+        }
+
+        /// <summary>
+        /// Opens a written file in its viewer. Mono's shell start runs no viewer for a document, so
+        /// there (empty system folder) it goes through xdg-open.
+        /// </summary>
+        public static void Ouvrir(string file)
+        {
+            if (Environment.GetFolderPath(Environment.SpecialFolder.System) == "")
+                Process.Start("xdg-open", "\"" + file + "\"");
+            else
+                Process.Start(file);
         }
 
         public static string DbFile

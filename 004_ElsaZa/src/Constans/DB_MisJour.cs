@@ -266,7 +266,7 @@ namespace ElsaZa.Constans
             Connection.ExecuteQuery("INSERT INTO T_TypeDevise (devise) VALUES('DH')");
             // defaultdevise = 1 refers to the 'DH' row inserted just above, so this line must run
             // after the currency insert.
-            Connection.ExecuteQuery("INSERT INTO T_Parametre (nomsos,logo,adresse,email,siteweb,tele,tele2,defaultdevise) VALUES (\"example company\",\"" + Path.Combine("images", "gsLogo.JPG") + "\",\"1, Example Street\",\"contact@company.example\",\"www.company.example\",\"0600000000\",\"0600000000\",1)");
+            Connection.ExecuteQuery("INSERT INTO T_Parametre (nomsos,logo,adresse,email,siteweb,tele,tele2,defaultdevise) VALUES (\"example company\",\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "gsLogo.JPG") + "\",\"1, Example Street\",\"contact@company.example\",\"www.company.example\",\"0600000000\",\"0600000000\",1)");
             Connection.ExecuteQuery("INSERT INTO T_Unite (unite) VALUES('Service')");
             Connection.ExecuteQuery("INSERT INTO T_Unite (unite) VALUES('Pièce')");
             // The tax rates are percentages. Rate 0 is inserted first so that it gets id 1, which

@@ -234,7 +234,7 @@ namespace ElsaZa.Constans
                 // the viewer may find it locked or incomplete.
                 writer.Close();
                 fileStream.Close();
-                System.Diagnostics.Process.Start(strPdfPath);
+                Connection.Ouvrir(strPdfPath);
                     
       }
 
