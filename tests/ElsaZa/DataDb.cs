@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ElsaZa.Constans;
+using Xunit;
 
 namespace Tests.ElsaZa
 {
@@ -69,9 +70,28 @@ namespace Tests.ElsaZa
             return text;
         }
 
-        public static string Today(string folder, int id)
+        /// <summary>
+        /// Delivers 1 of the 2 x 50 and the 3 x 10 of the order (HT 80, TVA 13, TTC 93), invoices the
+        /// note at its TTC total as F_Bonde does, and returns the invoice id.
+        /// </summary>
+        public static int Invoice(int idCmd, string date = "2024-03-06")
         {
-            return Path.Combine(Home, "Gstock", folder, id + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf");
+            Bonde.Add(idCmd, 1, date, "Chaises", "");
+            int idBonde = Bonde.lastId();
+            var lines = PrdCmd.ListPrdCmd(idCmd);
+            Bonde.AddPrd(idBonde, Convert.ToInt32(lines.Rows[0][0]), 1);
+            Bonde.AddPrd(idBonde, Convert.ToInt32(lines.Rows[1][0]), 3);
+            Commandes.NonEditable(idCmd);
+            Factures.Add(idBonde, date, Bonde.TotalTTC(idBonde));
+            Bonde.Facturer(idBonde);
+            return Convert.ToInt32(Connection.AfichResult("select max(id) from T_Factures").Rows[0][0]);
+        }
+
+        /// <summary>Runs a print with no message box and returns the text of the PDF it opened.</summary>
+        public static string Print(Action print)
+        {
+            Assert.Empty(ClosingBoxes(print));
+            return Text(File.ReadAllLines(Opened).Last());
         }
 
         /// <summary>Runs the action while closing every message box it opens; returns their texts.</summary>
@@ -79,12 +99,14 @@ namespace Tests.ElsaZa
         {
             var texts = new System.Collections.Concurrent.ConcurrentBag<string>();
             bool done = false;
+            var seen = new System.Collections.Generic.HashSet<Form>();
             var watcher = new Thread(() =>
             {
                 while (!Volatile.Read(ref done))
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                        f.BeginInvoke((Action)(() => { texts.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)); f.Close(); }));
+                        if (f.GetType().Name == "MessageBoxForm" && seen.Add(f))
+                            f.BeginInvoke((Action)(() => { texts.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)); f.Close(); }));
                     Thread.Sleep(200);
                 }
             });
