@@ -33,6 +33,9 @@ namespace Tests.ElsaZa
             Directory.CreateDirectory(fonts);
             if (!File.Exists(Path.Combine(fonts, "Arial.ttf")))
                 Process.Start("ln", "-s /usr/share/fonts/truetype/liberation/LiberationSans-Regular.ttf " + Path.Combine(fonts, "Arial.ttf")).WaitForExit();
+            EventHandler clean = (s, e) => { try { Directory.Delete(Home, true); } catch (IOException) { } };
+            AppDomain.CurrentDomain.DomainUnload += clean;
+            AppDomain.CurrentDomain.ProcessExit += clean;
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
         }
