@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Newtonsoft.Json;
+using ElsaZa.Constans;
 
 namespace GestionDesStocks.Constans
 {
@@ -20,12 +21,12 @@ namespace GestionDesStocks.Constans
         /// </summary>
         public static void Commande(int idCmd)
         {
-            string output = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Commandes";
+            string output = Path.Combine(Connection.Root, "Gstock", "Impression", "Commandes");
             if (!(Directory.Exists(output)))
             {
                 Directory.CreateDirectory(output);
             }
-            string pdf_file = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Commandes\\" + idCmd + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
+            string pdf_file = Path.Combine(output, idCmd + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf");
 
             // Five columns, in the order the table header expects: product, quantity, unit price,
             // VAT and line total. The line total is computed in SQL as price × quantity, for
@@ -41,12 +42,12 @@ namespace GestionDesStocks.Constans
         public static void Facture(int idFac)
         {
             int idBnd=Factures.GetFacureWithID(idFac).IdBonde;
-            string output = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Factures";
+            string output = Path.Combine(Connection.Root, "Gstock", "Impression", "Factures");
             if (!(Directory.Exists(output)))
             {
                 Directory.CreateDirectory(output);
             }
-            string pdf_file = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Factures\\" + idFac + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
+            string pdf_file = Path.Combine(output, idFac + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf");
 
             // The line total uses bp.qte (delivered), so it matches the Bonde totals printed below
             // the table.
@@ -58,12 +59,12 @@ namespace GestionDesStocks.Constans
         /// </summary>
         public static void Devie(int idDevi)
         {
-            string output = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Devies";
+            string output = Path.Combine(Connection.Root, "Gstock", "Impression", "Devies");
             if (!(Directory.Exists(output)))
             {
                 Directory.CreateDirectory(output);
             }
-            string pdf_file = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Impression\\Devies\\"+idDevi+"_" + DateTime.Now.ToString("dd_MM_yyyy")  + ".pdf";
+            string pdf_file = Path.Combine(output, idDevi+"_" + DateTime.Now.ToString("dd_MM_yyyy")  + ".pdf");
 
             DataTable dtbl = Connection.AfichResult("select pc.produit, pc.Qte, pc.price, pc.tva, pc.price*pc.Qte from T_PrdDevie pc where pc.idDevie=" + idDevi);
             imprimer(3, dtbl, idDevi, pdf_file);
@@ -74,12 +75,12 @@ namespace GestionDesStocks.Constans
         /// </summary>
         public static void BondeL(int idBonde)
         {
-            string output = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Bon de livraison\\Bon_de_livraison";
+            string output = Path.Combine(Connection.Root, "Gstock", "Bon de livraison", "Bon_de_livraison");
             if (!(Directory.Exists(output)))
             {
                 Directory.CreateDirectory(output);
             }
-            string pdf_file = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\Bon de livraison\\Bon_de_livraison\\" + idBonde + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
+            string pdf_file = Path.Combine(output, idBonde + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf");
 
             DataTable dtbl = Connection.AfichResult("select pc.produit,pc.Qte,bp.qte from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and idBonde =" + idBonde);
             imprimer(4, dtbl, idBonde, pdf_file);
@@ -252,7 +253,7 @@ namespace GestionDesStocks.Constans
 
                 doc.Open();
                 iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.HELVETICA, iTextSharp.text.pdf.BaseFont.CP1252, false);
-                iTextSharp.text.Font f = new iTextSharp.text.Font(baseFont, 12.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
+                iTextSharp.text.Font f = new iTextSharp.text.Font(baseFont, 12.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
 
                 // When the setting is true the title row holds the logo on the left and the
                 // upper-cased type name on the right. When it is false only the type name is
@@ -313,8 +314,8 @@ namespace GestionDesStocks.Constans
                 }
                 Paragraph paragraph = new Paragraph();
 
-                Font gray = new Font((BaseFont)null, 9f, Font.BOLD, BaseColor.BLACK);
-                Font blue = new Font((BaseFont)null, 9f, Font.NORMAL, BaseColor.BLACK);
+                Font gray = new Font((BaseFont)null, 9f, Font.BOLD, BaseColor.Black);
+                Font blue = new Font((BaseFont)null, 9f, Font.NORMAL, BaseColor.Black);
                 paragraph.Alignment = Element.ALIGN_LEFT;
                 paragraph.Add(new iTextSharp.text.Chunk("\nClient     : ", gray));
                 string s = "";
@@ -369,34 +370,34 @@ namespace GestionDesStocks.Constans
                 table.HorizontalAlignment = Element.ALIGN_CENTER;
                 baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.TIMES_ROMAN, iTextSharp.text.pdf.BaseFont.CP1252, iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
-                f = new iTextSharp.text.Font((BaseFont)null, 10f, Font.BOLD, BaseColor.WHITE);
+                f = new iTextSharp.text.Font((BaseFont)null, 10f, Font.BOLD, BaseColor.White);
                 if (TypeDocumment != BONDE)
                 {
 
                     PdfPCell celld = new PdfPCell();
                     celld.PaddingBottom = 10;
                     celld.PaddingLeft = 5;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Désignations", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft = 20;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Quantité", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft =6;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Prix U.HT (" + devise + ")", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft = 30;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("TVA", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft =6;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Prix T.HT (" + devise + ")", f));
                     table.AddCell(celld);
                     // Relative widths: the description gets 30 parts and each of the four numeric
@@ -408,22 +409,22 @@ namespace GestionDesStocks.Constans
                     PdfPCell celld = new PdfPCell();
                     celld.PaddingBottom = 10;
                     celld.PaddingLeft = 5;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Désignation", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft = 5;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new iTextSharp.text.Chunk("Quantité à commander", f));
                     table.AddCell(celld);
                     celld = new PdfPCell();
                     celld.PaddingLeft = 28;
-                    celld.BackgroundColor = BaseColor.GRAY;
+                    celld.BackgroundColor = BaseColor.Gray;
                     celld.AddElement(new Paragraph("Quantié à livrer", f));
                     table.AddCell(celld);
                     table.SetWidths(new int[] { 30, 15, 15 });
                 }
-                f = new iTextSharp.text.Font((BaseFont)null, 8f, Font.NORMAL, BaseColor.BLACK);
+                f = new iTextSharp.text.Font((BaseFont)null, 8f, Font.NORMAL, BaseColor.Black);
 
                  if(ReadFromBinaryFile<bool>())
                  writer.PageEvent = new Footer();
@@ -469,7 +470,7 @@ namespace GestionDesStocks.Constans
                         // used by orders and quotes.
                         if(dtbl.Rows.Count>0)
                         {
-                            f = new iTextSharp.text.Font((BaseFont)null, 8f, Font.BOLD, BaseColor.WHITE);
+                            f = new iTextSharp.text.Font((BaseFont)null, 8f, Font.BOLD, BaseColor.White);
                             PdfPTable table2 = new PdfPTable(2);
                             PdfPTable table1 = new PdfPTable(dtbl.Columns.Count);
                             table2.WidthPercentage = 100;
@@ -477,21 +478,21 @@ namespace GestionDesStocks.Constans
                             PdfPCell cell = new PdfPCell();
                             cell.PaddingBottom = 10;
                             cell.PaddingLeft = 5;
-                            cell.BackgroundColor = BaseColor.GRAY;
+                            cell.BackgroundColor = BaseColor.Gray;
                             cell.AddElement(new iTextSharp.text.Chunk("Date de paiement", f));
                             table1.AddCell(cell);
                             cell = new PdfPCell();
                             cell.PaddingLeft = 5;
-                            cell.BackgroundColor = BaseColor.GRAY;
+                            cell.BackgroundColor = BaseColor.Gray;
                             cell.AddElement(new iTextSharp.text.Chunk("Prix (" + devise + ")", f));
                             table1.AddCell(cell);
                             cell = new PdfPCell();
                             cell.PaddingLeft = 5;
-                            cell.BackgroundColor = BaseColor.GRAY;
+                            cell.BackgroundColor = BaseColor.Gray;
                             cell.AddElement(new iTextSharp.text.Chunk("Type de paiement", f));
                             table1.AddCell(cell);
 
-                            f = new iTextSharp.text.Font((BaseFont)null, 8f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                            f = new iTextSharp.text.Font((BaseFont)null, 8f, iTextSharp.text.Font.NORMAL, BaseColor.Black);
                             string value;
                             for (int i = 0; i < dtbl.Rows.Count; i++)
                             {
@@ -576,7 +577,7 @@ namespace GestionDesStocks.Constans
                 }
 
                 Paragraph paragraph3 = new Paragraph();
-                blue = new Font(Font.FontFamily.TIMES_ROMAN, 11f, Font.NORMAL, BaseColor.BLACK);
+                blue = new Font(Font.TIMES_ROMAN, 11f, Font.NORMAL, BaseColor.Black);
                 paragraph3.Add(new iTextSharp.text.Chunk("\n"+rem, blue));
                 doc.Add(paragraph3);
 
@@ -589,7 +590,7 @@ namespace GestionDesStocks.Constans
                 // open until it is collected, which locks the file.
                 writer.Close();
                 fs.Close();
-                Process.Start(strPdfPath);
+                Connection.Ouvrir(strPdfPath);
             }
             catch (Exception exx)
             {
@@ -648,7 +649,7 @@ namespace GestionDesStocks.Constans
         /// </summary>
         public static void WriteToBinaryFile<T>(T objectToWrite, bool append = false)
         {
-            string str = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\db\\setting";
+            string str = Path.Combine(Connection.Root, "Gstock", "db", "setting");
             using (Stream stream = File.Open(str, append ? FileMode.Append : FileMode.Create))
             using (StreamWriter streamWriter = new StreamWriter(stream))
             {
@@ -664,7 +665,7 @@ namespace GestionDesStocks.Constans
         /// </summary>
         public static T ReadFromBinaryFile<T>()
         {
-            string str = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "Gstock\\db\\setting";
+            string str = Path.Combine(Connection.Root, "Gstock", "db", "setting");
             {
                 try
                 {
