@@ -171,6 +171,7 @@ namespace ElsaZa.Forms
             button2.TabIndex = 1;
             button2.Text = "Annuler";
             button2.UseVisualStyleBackColor = false;
+            button2.Click += button2_Click;
             // 
             // button1
             // 
@@ -186,6 +187,7 @@ namespace ElsaZa.Forms
             button1.TabIndex = 0;
             button1.Text = "Valider";
             button1.UseVisualStyleBackColor = false;
+            button1.Click += button1_Click;
             // 
             // panel3
             // 
