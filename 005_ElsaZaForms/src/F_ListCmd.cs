@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ElsaZa.Constans;
+using GestionDesStocks.Constans;
 using System.IO;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -173,7 +174,7 @@ namespace ElsaZa.Forms
         }
         private void GeneratePdf()
         {
-            Document doc = new Document(PageSize.LETTER, 10, 10, 42, 35);
+            Document doc = new Document(PageSize.Letter, 10, 10, 42, 35);
             PdfWriter wri = PdfWriter.GetInstance(doc, new FileStream("C:\\Gstock\\Test.pdf", FileMode.Create));
             doc.Open();
 

@@ -1,5 +1,6 @@
 using ElsaZa.Constans;
 using ElsaZa.Properties;
+using GestionDesStocks.Constans;
 using System;
 using System.Data.SQLite;
 using System.Linq;
