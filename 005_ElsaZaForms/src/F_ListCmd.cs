@@ -79,7 +79,7 @@ namespace ElsaZa.Forms
                         F_Menu.frmCmd = new F_Commandes();
                         int id_cmd = Convert.ToInt32(dgvListCmd[0, e.RowIndex].Value);
                         F_Menu.frmCmd.cmd = Commandes.GetCommadeWithId(id_cmd);
-                        F_Menu.frmCmd.MdiParent = ActiveForm;
+                        F_Menu.frmCmd.MdiParent = F_Menu.frmMenu;
                         F_Menu.frmCmd.Show();
                     }
                     else
@@ -87,7 +87,7 @@ namespace ElsaZa.Forms
                         F_Menu.frmCmd = new F_Commandes();
                         int id_cmd = Convert.ToInt32(dgvListCmd[0, e.RowIndex].Value);
                         F_Menu.frmCmd.cmd = Commandes.GetCommadeWithId(id_cmd);
-                        F_Menu.frmCmd.MdiParent = ActiveForm;
+                        F_Menu.frmCmd.MdiParent = F_Menu.frmMenu;
                         F_Menu.frmCmd.Show();
                     }
                 }
@@ -110,7 +110,7 @@ namespace ElsaZa.Forms
 
                 int id = Convert.ToInt32(dgvListCmd[0, e.RowIndex].Value);
                 F_Menu.frmBonde = new F_Bonde();
-                F_Menu.frmBonde.MdiParent = ActiveForm;
+                F_Menu.frmBonde.MdiParent = F_Menu.frmMenu;
 
                 F_Menu.frmBonde.cmd = Commandes.GetCommadeWithId(id);
 
@@ -213,7 +213,7 @@ namespace ElsaZa.Forms
             if (F_Commandes.isOpen == false)
             {
                 F_Menu.frmCmd = new F_Commandes();
-                F_Menu.frmCmd.MdiParent = ActiveForm;
+                F_Menu.frmCmd.MdiParent = F_Menu.frmMenu;
                 F_Menu.frmCmd.Show();
             }
             else

@@ -29,6 +29,7 @@ namespace ElsaZa.Forms
             xCmbProduit.DisplayMember = "libelle";
             xCmbProduit.ValueMember = "id";
             xCmbProduit.SelectedIndex = -1;
+            xTxtPrix.Text = "";
             xCmbTva.DataSource = Constans.Tvas.getTvas();
             xCmbTva.DisplayMember = "tva";
             xCmbTva.ValueMember = "tva";

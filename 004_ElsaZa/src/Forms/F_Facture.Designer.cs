@@ -64,9 +64,9 @@ namespace ElsaZa.Forms
             // 
             // xRBtous
             // 
-            this.xRBtous.AutoSize = true;
             this.xRBtous.Checked = true;
             this.xRBtous.Location = new System.Drawing.Point(10, 12);
+            this.xRBtous.Size = new System.Drawing.Size(110, 24);
             this.xRBtous.Name = "xRBtous";
             this.xRBtous.TabIndex = 0;
             this.xRBtous.TabStop = true;
@@ -75,8 +75,8 @@ namespace ElsaZa.Forms
             // 
             // xRBpayes
             // 
-            this.xRBpayes.AutoSize = true;
-            this.xRBpayes.Location = new System.Drawing.Point(100, 12);
+            this.xRBpayes.Location = new System.Drawing.Point(130, 12);
+            this.xRBpayes.Size = new System.Drawing.Size(110, 24);
             this.xRBpayes.Name = "xRBpayes";
             this.xRBpayes.TabIndex = 1;
             this.xRBpayes.Text = "Payées";
@@ -84,8 +84,8 @@ namespace ElsaZa.Forms
             // 
             // xRBnonpayes
             // 
-            this.xRBnonpayes.AutoSize = true;
-            this.xRBnonpayes.Location = new System.Drawing.Point(200, 12);
+            this.xRBnonpayes.Location = new System.Drawing.Point(250, 12);
+            this.xRBnonpayes.Size = new System.Drawing.Size(110, 24);
             this.xRBnonpayes.Name = "xRBnonpayes";
             this.xRBnonpayes.TabIndex = 2;
             this.xRBnonpayes.Text = "Non payées";
@@ -93,8 +93,8 @@ namespace ElsaZa.Forms
             // 
             // xRBavance
             // 
-            this.xRBavance.AutoSize = true;
-            this.xRBavance.Location = new System.Drawing.Point(320, 12);
+            this.xRBavance.Location = new System.Drawing.Point(390, 12);
+            this.xRBavance.Size = new System.Drawing.Size(110, 24);
             this.xRBavance.Name = "xRBavance";
             this.xRBavance.TabIndex = 3;
             this.xRBavance.Text = "Avance";

@@ -25,7 +25,6 @@ namespace ElsaZa.Forms
             // 
             // xMenu
             // 
-            this.xMenu.BackColor = System.Drawing.Color.FromArgb(8, 140, 255);
             this.xMenu.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
             this.xMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.xMnuCommandes,
@@ -38,21 +37,18 @@ namespace ElsaZa.Forms
             // 
             // xMnuCommandes
             // 
-            this.xMnuCommandes.ForeColor = System.Drawing.Color.White;
             this.xMnuCommandes.Name = "xMnuCommandes";
             this.xMnuCommandes.Text = "Commandes";
             this.xMnuCommandes.Click += new System.EventHandler(this.xMnuCommandes_Click);
             // 
             // xMnuFactures
             // 
-            this.xMnuFactures.ForeColor = System.Drawing.Color.White;
             this.xMnuFactures.Name = "xMnuFactures";
             this.xMnuFactures.Text = "Factures";
             this.xMnuFactures.Click += new System.EventHandler(this.xMnuFactures_Click);
             // 
             // xMnuClients
             // 
-            this.xMnuClients.ForeColor = System.Drawing.Color.White;
             this.xMnuClients.Name = "xMnuClients";
             this.xMnuClients.Text = "Clients";
             this.xMnuClients.Click += new System.EventHandler(this.xMnuClients_Click);
