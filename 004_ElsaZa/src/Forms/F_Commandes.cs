@@ -37,7 +37,7 @@ namespace ElsaZa.Forms
             if (cmd != null)
             {
                 mHeader1.Title = "Commande N° " + cmd.Id;
-                xCmbClient.SelectedValue = cmd.IdClt;
+                ChoisirClient(cmd.IdClt);
                 xDtpDate.Value = Convert.ToDateTime(cmd.Date);
                 xTxtSujet.Text = cmd.Sujet;
                 xTxtRemarque.Text = cmd.Remarque;
@@ -64,11 +64,13 @@ namespace ElsaZa.Forms
             xCmbClient.DataSource = dt;
             xCmbClient.DisplayMember = dt.Columns[1].ColumnName;
             xCmbClient.ValueMember = dt.Columns[0].ColumnName;
-            xCmbClient.SelectedIndex = -1;
-            if (choisi != null)
-            {
-                xCmbClient.SelectedValue = choisi;
-            }
+            ChoisirClient(choisi == null ? 0 : Convert.ToInt32(choisi));
+        }
+
+        private void ChoisirClient(int idClt)
+        {
+            DataTable dt = (DataTable)xCmbClient.DataSource;
+            xCmbClient.SelectedIndex = dt.Rows.IndexOf(dt.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToInt32(r[0]) == idClt));
         }
 
         private void xCmbProduit_SelectedIndexChanged(object sender, EventArgs e)
