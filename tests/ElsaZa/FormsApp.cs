@@ -21,7 +21,8 @@ namespace Tests.ElsaZa
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         public DialogResult Answer = DialogResult.Yes;
         public readonly List<string> Boxes = new List<string>();
-        readonly Thread ui;
+
+        readonly ManualResetEventSlim ended = new ManualResetEventSlim();
 
         public FormsApp(bool fresh = true, string culture = "")
         {
@@ -30,7 +31,11 @@ namespace Tests.ElsaZa
                 Directory.Delete(gstock, true);
             File.Delete(DataDb.Opened);
             F_Menu.frmMenu = null;
-            ui = new Thread(() => typeof(global::ElsaZa.Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+            var ui = new Thread(() =>
+            {
+                try { typeof(global::ElsaZa.Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }
+                finally { ended.Set(); }
+            });
             ui.CurrentCulture = new CultureInfo(culture);
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
@@ -48,14 +53,42 @@ namespace Tests.ElsaZa
                     }
                 };
                 timer.Start();
+                Menu.FormClosed += (s, e) => timer.Dispose();
             });
         }
 
         public F_Menu Menu => F_Menu.frmMenu;
 
-        public void Do(Action action) => Menu.Invoke(action);
+        /// <summary>
+        /// Runs an action on the UI thread from a timer tick (under Mono a modal loop entered from
+        /// an Invoke callback does not unwind cleanly) and waits for it unless it opens a dialog.
+        /// </summary>
+        void Post(Action action, ManualResetEventSlim done)
+        {
+            Menu.Invoke((Action)(() =>
+            {
+                var t = new System.Windows.Forms.Timer { Interval = 1 };
+                t.Tick += (s, e) => { t.Dispose(); action(); done?.Set(); };
+                t.Start();
+            }));
+        }
 
-        public T Do<T>(Func<T> f) => (T)Menu.Invoke(f);
+        public T Do<T>(Func<T> f)
+        {
+            if (!Menu.InvokeRequired)
+                return f();
+            T result = default(T);
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            Post(() => { try { result = f(); } catch (Exception x) { error = x; } }, done);
+            if (!done.Wait(10000))
+                throw new TimeoutException();
+            if (error != null)
+                throw new Exception(error.Message, error);
+            return result;
+        }
+
+        public void Do(Action action) => Do(() => { action(); return 0; });
 
         /// <summary>Raises a control's event as a user would (OnClick, OnCellContentClick...).</summary>
         public void Raise(object control, string on, EventArgs e = null) =>
@@ -66,10 +99,10 @@ namespace Tests.ElsaZa
         /// <summary>Clicks a button cell of a form's grid.</summary>
         public void Cell(object form, string grid, int col, int row) => Raise(Field(form, grid), "OnCellContentClick", new DataGridViewCellEventArgs(col, row));
 
-        /// <summary>A click that opens a modal dialog: posted, then the dialog is awaited.</summary>
-        public T ClickToDialog<T>(object form, string control) where T : Form
+        /// <summary>An action that opens a modal dialog: posted, then the dialog is awaited.</summary>
+        public T Dialog<T>(Action open) where T : Form
         {
-            Menu.BeginInvoke((Action)(() => Click(form, control)));
+            Post(open, null);
             return Wait<T>();
         }
 
@@ -101,13 +134,27 @@ namespace Tests.ElsaZa
         public string[][] Rows(object form, string grid) => Do(() => ((DataGridView)Field(form, grid)).Rows.Cast<DataGridViewRow>()
             .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray()).ToArray());
 
+        /// <summary>The texts a list or combo box shows.</summary>
+        public string Items(object form, string list) => Do(() =>
+        {
+            var c = (ListControl)Field(form, list);
+            var items = c is ListBox ? ((ListBox)c).Items.Cast<object>() : ((ComboBox)c).Items.Cast<object>();
+            return string.Join(",", items.Select(c.GetItemText));
+        });
+
         public static string[] Query(string sql) => Connection.AfichResult(sql).Rows.Cast<DataRow>()
             .Select(r => string.Join("|", r.ItemArray.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)))).ToArray();
 
         public void Dispose()
         {
-            Menu.BeginInvoke((Action)(() => Menu.Close()));
-            ui.Join(20000);
+            Post(Menu.Close, null);
+            if (!ended.Wait(5000))
+            {
+                string open = Do(() => string.Join(",", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name)));
+                Menu.BeginInvoke((Action)Application.ExitThread);
+                ended.Wait(5000);
+                throw new TimeoutException("still open: " + open);
+            }
         }
     }
 }

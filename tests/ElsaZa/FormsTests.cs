@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using ElsaZa.Constans;
 using ElsaZa.Forms;
+using ElsaZa.Properties;
+using GestionDesStocks.Constans;
 using ElsaZa.UserControls;
 using Xunit;
 
@@ -18,6 +20,13 @@ namespace Tests.ElsaZa
         {
             app.Click(app.Menu, "xMnuCommandes");
             return app.Wait<F_ListCmd>();
+        }
+
+        static (F_Facture, F_Payement) OpenPayment(FormsApp app)
+        {
+            app.Click(app.Menu, "xMnuFactures");
+            var f = app.Wait<F_Facture>();
+            return (f, app.Dialog<F_Payement>(() => app.Cell(f, "dgvFactures", 8, 0)));
         }
 
         [Fact]
@@ -44,7 +53,7 @@ namespace Tests.ElsaZa
                     app.Click(app.Menu, screen.Item1);
                     Assert.Single(app.Do(() => app.Menu.MdiChildren.Where(f => f.GetType() == screen.Item2).ToArray()));
                 }
-                Assert.Same(F_Menu.frmFacture, app.Menu.MdiChildren.OfType<F_Facture>().Single());
+                Assert.Same(F_Menu.frmFacture, app.Do(() => app.Menu.MdiChildren.OfType<F_Facture>().Single()));
                 var bar = app.Get<ProgressBar>(app.Menu, "xProgressBar");
                 Assert.Equal(new[] { 2, 2 }, app.Do(() => new[] { bar.Value, bar.Maximum }));
                 app.Do(() => app.Menu.Loading(4, 0));
@@ -229,6 +238,107 @@ namespace Tests.ElsaZa
                 app.Click(f, "xBtnEnregistrer");
                 Assert.Equal(new[] { message }, app.Boxes);
                 Assert.Equal(new[] { 0, 0 }, new[] { Count("T_Bonde"), Count("T_Commands where editable = 1") });
+            }
+        }
+
+        [Theory]
+        [InlineData("xRBtous", "3,2,1")]
+        [InlineData("xRBpayes", "1")]
+        [InlineData("xRBnonpayes", "3")]
+        [InlineData("xRBavance", "2")]
+        public void Invoices_EachFilterShowsItsList(string filter, string ids)
+        {
+            using (var app = new FormsApp())
+            {
+                for (int i = 0; i < 3; i++)
+                    DataDb.Invoice(DataDb.Order());
+                Payements.Add(1, 1, 93, "");
+                Payements.Add(2, 1, 50, "");
+                app.Click(app.Menu, "xMnuFactures");
+                var f = app.Wait<F_Facture>();
+                app.Do(() => app.Get<RadioButton>(f, filter).Checked = true);
+                Assert.Equal(ids, string.Join(",", app.Rows(f, "dgvFactures").Select(r => r[0])));
+            }
+        }
+
+        [Fact]
+        public void Invoices_PrintARow_PayARowOpensThePaymentOfItsInvoice()
+        {
+            using (var app = new FormsApp())
+            {
+                DataDb.Invoice(DataDb.Order());
+                app.Click(app.Menu, "xMnuFactures");
+                var f = app.Wait<F_Facture>();
+                Assert.Equal("1|1|Alami Sara|06/03/2024|93.00|0.00|93.00", string.Join("|", app.Rows(f, "dgvFactures").Single().Take(7)));
+                app.Cell(f, "dgvFactures", 7, 0);
+                string text = DataDb.Text(FormsApp.Opened(1).Single());
+                Assert.Contains("FACTURE", text);
+                Assert.Contains("Total TTC : 93.00 DH", text);
+                var p = app.Dialog<F_Payement>(() => app.Cell(f, "dgvFactures", 8, 0));
+                Assert.Equal(new[] { 1, 1 }, new[] { p.idFac, p.idBonde });
+                app.Do(() => p.Close());
+            }
+        }
+
+        [Fact]
+        public void Payment_StoresAConfirmedPayment_BooksIt_RefreshesTheInvoices_Closes()
+        {
+            using (var app = new FormsApp())
+            {
+                DataDb.Invoice(DataDb.Order());
+                Payements.Add(1, 1, 50, "");
+                var (f, p) = OpenPayment(app);
+                Assert.Equal(new[] { "1", "93 DH", "50 DH", "43 DH" }, app.Do(() => new[] { "xLblFactur", "xLblMT", "xLblMA", "xLblMR" }.Select(l => app.Get<Label>(p, l).Text).ToArray()));
+                app.Do(() => { app.Get<ComboBox>(p, "xTxtTypPayement").SelectedIndex = 0; app.Get<TextBox>(p, "xTxtPrice").Text = "40.5"; });
+                app.Click(p, "xBtnValider");
+                Assert.Equal(new[] { Translations.String.Confirm_payment_message }, app.Boxes);
+                Assert.Equal(new[] { "1|1|50", "1|1|40.5" }, FormsApp.Query("select idFacture, typePayement, price from T_Payements"));
+                Assert.Equal(new[] { "-40.5|Fact" }, FormsApp.Query("select montant, TypeB from T_Benefice"));
+                Assert.False(app.Do(() => p.Visible));
+                Assert.Equal("2.50", app.Rows(f, "dgvFactures").Single()[6]);
+            }
+        }
+
+        [Theory]
+        [InlineData("", true, Translations.String.Validate_information_message)]
+        [InlineData("0", true, "Le montant doit être supérieur à 0 et inférieur à 9999999999.")]
+        [InlineData("43.01", true, Translations.String.Greater_price_message)]
+        [InlineData("43", false, Translations.String.Select_payment_type_message)]
+        public void Payment_RefusesEmptyNotPositiveAboveTheRemainingOrNoType(string price, bool type, string message)
+        {
+            using (var app = new FormsApp())
+            {
+                DataDb.Invoice(DataDb.Order());
+                Payements.Add(1, 1, 50, "");
+                var p = OpenPayment(app).Item2;
+                app.Do(() => { app.Get<ComboBox>(p, "xTxtTypPayement").SelectedIndex = type ? 0 : -1; app.Get<TextBox>(p, "xTxtPrice").Text = price; });
+                app.Click(p, "xBtnValider");
+                Assert.Equal(new[] { message }, app.Boxes);
+                Assert.Equal(new[] { 1, 0 }, new[] { Count("T_Payements"), Count("T_Benefice") });
+                Assert.Equal("", app.Do(() => app.Get<TextBox>(p, "xTxtPrice").Text));
+                app.Do(() => p.Close());
+            }
+        }
+
+        [Fact]
+        public void PaymentTypes_AddAndRemove_ThePaymentListFollows()
+        {
+            using (var app = new FormsApp())
+            {
+                DataDb.Invoice(DataDb.Order());
+                var p = OpenPayment(app).Item2;
+                var a = app.Dialog<F_Autre>(() => app.Click(p, "xLblOpenTypePayement"));
+                Assert.True(F_Autre.isOpenTypePayement);
+                app.Do(() => app.Get<TextBox>(a, "xTxtType").Text = "Chèque");
+                app.Click(a, "xBtnAjouter");
+                Assert.Equal(new[] { "Chèque,Cash", "Chèque,Cash" }, new[] { app.Items(a, "xLstTypes"), app.Items(p, "xTxtTypPayement") });
+                app.Do(() => app.Get<ListBox>(a, "xLstTypes").SelectedIndex = 0);
+                app.Click(a, "xBtnSupprimer");
+                Assert.Equal(new[] { "Cash", "Cash" }, new[] { app.Items(a, "xLstTypes"), app.Items(p, "xTxtTypPayement") });
+                Assert.Equal(new[] { "1|Cash|1", "2|Chèque|0" }, FormsApp.Query("select * from T_TypePayement"));
+                app.Do(() => a.Close());
+                Assert.False(F_Autre.isOpenTypePayement);
+                app.Do(() => p.Close());
             }
         }
     }

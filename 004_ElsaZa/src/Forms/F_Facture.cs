@@ -80,8 +80,10 @@ namespace ElsaZa.Forms
             }
             if (e.ColumnIndex == 8)
             {
-                var f_payement = new F_Payement() { idFac = id, idBonde = Convert.ToInt32(dgvFactures[1, e.RowIndex].Value) };
-                f_payement.ShowDialog();
+                using (var f_payement = new F_Payement() { idFac = id, idBonde = Convert.ToInt32(dgvFactures[1, e.RowIndex].Value) })
+                {
+                    f_payement.ShowDialog();
+                }
             }
         }
     }
