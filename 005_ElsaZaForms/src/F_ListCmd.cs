@@ -195,6 +195,8 @@ namespace ElsaZa.Forms
         /// </summary>
         private void ChangeRowsColor(int rowIndex)
         {
+            // Under Mono the added rows share the template's style object: the row gets its own copy.
+            dgvListCmd.Rows[rowIndex].DefaultCellStyle = new DataGridViewCellStyle(dgvListCmd.Rows[rowIndex].DefaultCellStyle);
             dgvListCmd.Rows[rowIndex].DefaultCellStyle.BackColor = ColorTranslator.FromHtml("#5AB996");
             dgvListCmd.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.White;
             DataGridViewButtonCell button = (DataGridViewButtonCell)dgvListCmd.Rows[rowIndex].Cells[6];

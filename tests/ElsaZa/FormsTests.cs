@@ -94,7 +94,7 @@ namespace Tests.ElsaZa
                 var list = OpenOrders(app);
                 Assert.Equal(new[] { "2|Alami Sara|07/03/2024|Bureau|", "1|Alami Sara|05/03/2024|Chaises|153.00" },
                     app.Rows(list, "dgvListCmd").Select(r => string.Join("|", r.Take(5))));
-                Assert.Equal(ColorTranslator.FromHtml("#5AB996"), app.Do(() => app.Get<DataGridView>(list, "dgvListCmd").Rows[1].DefaultCellStyle.BackColor));
+                Assert.Equal(new[] { Color.Empty, ColorTranslator.FromHtml("#5AB996") }, app.Do(() => app.Get<DataGridView>(list, "dgvListCmd").Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor).ToArray()));
                 app.Do(() => app.Get<TextBox>(list, "xTxtRecherche").Text = "bureau");
                 Assert.Equal("2", app.Rows(list, "dgvListCmd").Single()[0]);
                 app.Click(list, "xBtnCommande");
