@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ElsaZa.Constans;
+using GestionDesStocks.Constans;
 using System.IO;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -78,7 +79,7 @@ namespace ElsaZa.Forms
                         F_Menu.frmCmd = new F_Commandes();
                         int id_cmd = Convert.ToInt32(dgvListCmd[0, e.RowIndex].Value);
                         F_Menu.frmCmd.cmd = Commandes.GetCommadeWithId(id_cmd);
-                        F_Menu.frmCmd.MdiParent = ActiveForm;
+                        F_Menu.frmCmd.MdiParent = F_Menu.frmMenu;
                         F_Menu.frmCmd.Show();
                     }
                     else
@@ -86,7 +87,7 @@ namespace ElsaZa.Forms
                         F_Menu.frmCmd = new F_Commandes();
                         int id_cmd = Convert.ToInt32(dgvListCmd[0, e.RowIndex].Value);
                         F_Menu.frmCmd.cmd = Commandes.GetCommadeWithId(id_cmd);
-                        F_Menu.frmCmd.MdiParent = ActiveForm;
+                        F_Menu.frmCmd.MdiParent = F_Menu.frmMenu;
                         F_Menu.frmCmd.Show();
                     }
                 }
@@ -109,7 +110,7 @@ namespace ElsaZa.Forms
 
                 int id = Convert.ToInt32(dgvListCmd[0, e.RowIndex].Value);
                 F_Menu.frmBonde = new F_Bonde();
-                F_Menu.frmBonde.MdiParent = ActiveForm;
+                F_Menu.frmBonde.MdiParent = F_Menu.frmMenu;
 
                 F_Menu.frmBonde.cmd = Commandes.GetCommadeWithId(id);
 
@@ -173,7 +174,7 @@ namespace ElsaZa.Forms
         }
         private void GeneratePdf()
         {
-            Document doc = new Document(PageSize.LETTER, 10, 10, 42, 35);
+            Document doc = new Document(PageSize.Letter, 10, 10, 42, 35);
             PdfWriter wri = PdfWriter.GetInstance(doc, new FileStream("C:\\Gstock\\Test.pdf", FileMode.Create));
             doc.Open();
 
@@ -194,6 +195,8 @@ namespace ElsaZa.Forms
         /// </summary>
         private void ChangeRowsColor(int rowIndex)
         {
+            // Under Mono the added rows share the template's style object: the row gets its own copy.
+            dgvListCmd.Rows[rowIndex].DefaultCellStyle = new DataGridViewCellStyle(dgvListCmd.Rows[rowIndex].DefaultCellStyle);
             dgvListCmd.Rows[rowIndex].DefaultCellStyle.BackColor = ColorTranslator.FromHtml("#5AB996");
             dgvListCmd.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.White;
             DataGridViewButtonCell button = (DataGridViewButtonCell)dgvListCmd.Rows[rowIndex].Cells[6];
@@ -212,7 +215,7 @@ namespace ElsaZa.Forms
             if (F_Commandes.isOpen == false)
             {
                 F_Menu.frmCmd = new F_Commandes();
-                F_Menu.frmCmd.MdiParent = ActiveForm;
+                F_Menu.frmCmd.MdiParent = F_Menu.frmMenu;
                 F_Menu.frmCmd.Show();
             }
             else
