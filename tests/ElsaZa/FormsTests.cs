@@ -54,7 +54,7 @@ namespace Tests.ElsaZa
                     Assert.Single(app.Do(() => app.Menu.MdiChildren.Where(f => f.GetType() == screen.Item2).ToArray()));
                 }
                 Assert.Same(F_Menu.frmFacture, app.Do(() => app.Menu.MdiChildren.OfType<F_Facture>().Single()));
-                var bar = app.Get<ProgressBar>(app.Menu, "xProgressBar");
+                var bar = app.Get<System.Windows.Forms.ProgressBar>(app.Menu, "xProgressBar");
                 Assert.Equal(new[] { 2, 2 }, app.Do(() => new[] { bar.Value, bar.Maximum }));
                 app.Do(() => app.Menu.Loading(4, 0));
                 Assert.Equal(new[] { 1, 4 }, app.Do(() => new[] { bar.Value, bar.Maximum }));
