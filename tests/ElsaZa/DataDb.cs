@@ -12,7 +12,8 @@ using Xunit;
 namespace Tests.ElsaZa
 {
     /// <summary>
-    /// One temporary HOME for the run (the Gstock folder, ~/.fonts/Arial.ttf standing for Arial, a
+    /// One temporary HOME for the run (the Gstock folder; Arial is the README's link to Liberation
+    /// Sans in the real fonts folder), a
     /// stand-in xdg-open that only logs what it is asked to open), and a new database per test.
     /// </summary>
     static class DataDb
@@ -28,11 +29,6 @@ namespace Tests.ElsaZa
             Process.Start("chmod", "+x " + open).WaitForExit();
             Environment.SetEnvironmentVariable("HOME", Home);
             Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(open) + ":" + Environment.GetEnvironmentVariable("PATH"));
-            // Liberation Sans stands in for Arial in the fonts folder, as the README sets it up.
-            string fonts = Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
-            Directory.CreateDirectory(fonts);
-            if (!File.Exists(Path.Combine(fonts, "Arial.ttf")))
-                Process.Start("ln", "-s /usr/share/fonts/truetype/liberation/LiberationSans-Regular.ttf " + Path.Combine(fonts, "Arial.ttf")).WaitForExit();
             EventHandler clean = (s, e) => { try { Directory.Delete(Home, true); } catch (IOException) { } };
             AppDomain.CurrentDomain.DomainUnload += clean;
             AppDomain.CurrentDomain.ProcessExit += clean;
