@@ -43,13 +43,15 @@ namespace ElsaZa.Constans
             }
             var reqPays = new SQLiteCommand("select id from T_Pays where pays = @pays");
             reqPays.Parameters.Add("@pays", DbType.String).Value = pays;
-            if (Connection.AfichResult(reqPays).Rows.Count == 0)
+            DataTable dtPays = Connection.AfichResult(reqPays);
+            if (dtPays.Rows.Count == 0)
             {
                 Pays.Add(pays);
+                dtPays = Connection.AfichResult(reqPays);
             }
             req = new SQLiteCommand("insert into T_Villes (nom,idPays) values(@nom, @idPays)");
             req.Parameters.Add("@nom", DbType.String).Value = ville;
-            req.Parameters.Add("@idPays", DbType.Int32).Value = Convert.ToInt32(Connection.AfichResult(reqPays).Rows[0][0]);
+            req.Parameters.Add("@idPays", DbType.Int32).Value = Convert.ToInt32(dtPays.Rows[0][0]);
             Connection.ExecuteQuery(req);
             return Convert.ToInt32(Connection.AfichResult("select id from T_Villes order by id desc limit 1").Rows[0][0]);
         }
