@@ -120,8 +120,10 @@ namespace GestionDesStocks.Constans
         }
         public static DataTable RechercherWithDate(string date1, string date2)
         {
-            // The two dates are not used.
-            return Connection.AfichResult("select * from T_Devies where dateDevie > #" + "2018/01/01" + "#  order by id desc");
+            SQLiteCommand q = new SQLiteCommand("select * from T_Devies where dateDevie >= @date1 and dateDevie <= @date2 order by id desc");
+            q.Parameters.Add("@date1", DbType.String).Value = date1;
+            q.Parameters.Add("@date2", DbType.String).Value = date2;
+            return Connection.AfichResult(q);
         }
 
         public static Devies GetDevieWithID(int id)

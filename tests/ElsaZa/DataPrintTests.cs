@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using ElsaZa.Constans;
 using GestionDesStocks.Constans;
 using Xunit;
@@ -82,6 +84,9 @@ namespace Tests.ElsaZa
             Assert.False(Devies.IsCommande(id));
             Devies.GetDevieWithID(id).EtreCommande();
             Assert.True(Devies.IsCommande(id));
+
+            Assert.True(Devies.Add(1, "2024-05-10", "Bancs", ""));
+            Assert.Equal(new object[] { (long)id }, Devies.RechercherWithDate("2024-02-01", "2024-03-31").Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
         [Fact]

@@ -253,11 +253,12 @@ namespace Tests.ElsaZa
                 for (int i = 0; i < 3; i++)
                     DataDb.Invoice(DataDb.Order());
                 Payements.Add(1, 1, 93, "");
-                Payements.Add(2, 1, 50, "");
+                Payements.Add(2, 1, 50.5, "");
                 app.Click(app.Menu, "xMnuFactures");
                 var f = app.Wait<F_Facture>();
                 app.Do(() => app.Get<RadioButton>(f, filter).Checked = true);
                 Assert.Equal(ids, string.Join(",", app.Rows(f, "dgvFactures").Select(r => r[0])));
+                Assert.All(app.Rows(f, "dgvFactures").Where(r => r[0] == "2"), r => Assert.Equal("50.50|42.50", r[5] + "|" + r[6]));
             }
         }
 

@@ -74,23 +74,29 @@ namespace ElsaZa.Constans
 
         public static Bonde BondeWithId(int id)
         {
-            DataTable dt = Connection.AfichResult("select id,idClt,idCmd,sujet,dateBonde,remarque from T_Bonde where id=" + id);
+            var req = new SQLiteCommand("select id,idClt,idCmd,sujet,dateBonde,remarque from T_Bonde where id = @id");
+            req.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataTable dt = Connection.AfichResult(req);
             return new Bonde(Convert.ToInt32(dt.Rows[0][0]), Convert.ToInt32(dt.Rows[0][1]), Convert.ToInt32(dt.Rows[0][2]), dt.Rows[0][3].ToString(), dt.Rows[0][4].ToString(), dt.Rows[0][5].ToString());
         }
 
-        private const string lines = " from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=";
-
+        private static double Total(string sum, int idBonde)
+        {
+            var req = new SQLiteCommand("select " + sum + " from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde = @idBonde");
+            req.Parameters.Add("@idBonde", DbType.Int32).Value = idBonde;
+            return Convert.ToDouble(Connection.AfichResult(req).Rows[0][0]);
+        }
         public static double TotalHT(int idBonde)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(bp.qte*pc.price)" + lines + idBonde).Rows[0][0]);
+            return Total("Sum(bp.qte*pc.price)", idBonde);
         }
         public static double TotalTTC(int idBonde)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(bp.qte*pc.price+(bp.qte*pc.price*pc.tva/100))" + lines + idBonde).Rows[0][0]);
+            return Total("Sum(bp.qte*pc.price+(bp.qte*pc.price*pc.tva/100))", idBonde);
         }
         public static double TotalTVA(int idBonde)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(bp.qte*pc.price*pc.tva/100)" + lines + idBonde).Rows[0][0]);
+            return Total("Sum(bp.qte*pc.price*pc.tva/100)", idBonde);
         }
         public static double sommeBondeTTC(int idBonde)
         {

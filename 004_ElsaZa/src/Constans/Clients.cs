@@ -54,7 +54,9 @@ namespace ElsaZa.Constans
 
         public static Clients getClientWithId(int id)
         {
-            DataTable dt = Connection.AfichResult("select id,RS,nom,prenom,adresse,ville,tele,tele2 from T_Client where id=" + id);
+            var req = new SQLiteCommand("select id,RS,nom,prenom,adresse,ville,tele,tele2 from T_Client where id = @id");
+            req.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataTable dt = Connection.AfichResult(req);
             return new Clients(Convert.ToInt32(dt.Rows[0][0]), dt.Rows[0][1].ToString(), dt.Rows[0][2].ToString(), dt.Rows[0][3].ToString(), dt.Rows[0][4].ToString(), Convert.ToInt32(dt.Rows[0][5]), dt.Rows[0][6].ToString(), dt.Rows[0][7].ToString());
         }
 

@@ -80,7 +80,9 @@ namespace ElsaZa.Constans
 
         public static Commandes GetCommadeWithId(int id)
         {
-            DataTable dt = Connection.AfichResult("select id,idClt,dateCmd,sujet,remarque,devise,editable from T_Commands where id=" + id);
+            var req = new SQLiteCommand("select id,idClt,dateCmd,sujet,remarque,devise,editable from T_Commands where id = @id");
+            req.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataTable dt = Connection.AfichResult(req);
             return new Commandes(Convert.ToInt32(dt.Rows[0][0]), Convert.ToInt32(dt.Rows[0][1]), dt.Rows[0][2].ToString(), dt.Rows[0][3].ToString(), dt.Rows[0][4].ToString(), Convert.ToInt32(dt.Rows[0][5]), Convert.ToInt32(dt.Rows[0][6]));
         }
 
@@ -104,17 +106,23 @@ namespace ElsaZa.Constans
             return Connection.AfichResult(q);
         }
 
+        private static double Total(string sum, int idCmd)
+        {
+            var req = new SQLiteCommand("select " + sum + " from T_PrdCmd where idCmd = @idCmd");
+            req.Parameters.Add("@idCmd", DbType.Int32).Value = idCmd;
+            return Convert.ToDouble(Connection.AfichResult(req).Rows[0][0]);
+        }
         public static double TotalHT(int idCmd)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(Qte*price) from T_PrdCmd where idCmd=" + idCmd).Rows[0][0]);
+            return Total("Sum(Qte*price)", idCmd);
         }
         public static double TotalTTC(int idCmd)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(Qte*price+(Qte*price*tva/100)) from T_PrdCmd where idCmd=" + idCmd).Rows[0][0]);
+            return Total("Sum(Qte*price+(Qte*price*tva/100))", idCmd);
         }
         public static double TotalTVA(int idCmd)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(Qte*price*tva/100) from T_PrdCmd where idCmd=" + idCmd).Rows[0][0]);
+            return Total("Sum(Qte*price*tva/100)", idCmd);
         }
     }
 }

@@ -37,17 +37,19 @@ namespace ElsaZa.Constans
 
         public static Factures GetFacureWithID(int id)
         {
-            DataTable dt = Connection.AfichResult("select id,idBonde,dateFacture from T_Factures where id=" + id);
+            var req = new SQLiteCommand("select id,idBonde,dateFacture from T_Factures where id = @id");
+            req.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataTable dt = Connection.AfichResult(req);
             return new Factures(Convert.ToInt32(dt.Rows[0][0]), Convert.ToInt32(dt.Rows[0][1]), dt.Rows[0][2].ToString());
         }
 
         /// <summary>
-        /// Columns: id, idBonde, client, date, amount, total paid; newest first. paye compares
-        /// amounts rounded to cents.
+        /// Columns: id, idBonde, client, date, amount, total paid (a real number in every row, so
+        /// that no row loses its cents); newest first. paye compares amounts rounded to cents.
         /// </summary>
         private static DataTable List(string paye)
         {
-            return Connection.AfichResult("select * from (select f.id,f.idBonde,CASE (c.RS) WHEN '' THEN Trim(c.nom ||\" \"|| c.prenom) ELSE c.RS END,f.dateFacture,f.montant,ifnull((select sum(p.price) from T_Payements p where p.idFacture=f.id),0) paye from T_Factures f, T_Bonde b, T_Client c where f.idBonde=b.id and b.idClt=c.id) l where " + paye + " order by l.id desc");
+            return Connection.AfichResult("select * from (select f.id,f.idBonde,CASE (c.RS) WHEN '' THEN Trim(c.nom ||\" \"|| c.prenom) ELSE c.RS END,f.dateFacture,f.montant,cast(ifnull((select sum(p.price) from T_Payements p where p.idFacture=f.id),0) as real) paye from T_Factures f, T_Bonde b, T_Client c where f.idBonde=b.id and b.idClt=c.id) l where " + paye + " order by l.id desc");
         }
 
         public static DataTable ListFacture()

@@ -25,7 +25,9 @@ namespace ElsaZa.Constans
 
         public static DataTable ListPrdCmd(int idCmd)
         {
-            return Connection.AfichResult("select * from T_PrdCmd where idCmd=" + idCmd);
+            var req = new SQLiteCommand("select * from T_PrdCmd where idCmd = @idCmd");
+            req.Parameters.Add("@idCmd", DbType.Int32).Value = idCmd;
+            return Connection.AfichResult(req);
         }
 
         public static bool RemovePrduitWithIdCmd(int idCmd)

@@ -24,7 +24,9 @@ namespace ElsaZa.Constans
 
         public static Villes getVilleWithID(int id)
         {
-            DataTable dt = Connection.AfichResult("select id,nom from T_Villes where id=" + id);
+            var req = new SQLiteCommand("select id,nom from T_Villes where id = @id");
+            req.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataTable dt = Connection.AfichResult(req);
             return new Villes(Convert.ToInt32(dt.Rows[0][0]), dt.Rows[0][1].ToString());
         }
 
