@@ -154,16 +154,16 @@ namespace GestionDesStocks.Constans
         }
         public static double TotalHT(int idDevie)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(Qte*price) from T_PrdDevie where idDevie="+idDevie+"").Rows[0][0]);
+            return Convert.ToDouble(Connection.AfichResult("select ifnull(Sum(Qte*price),0) from T_PrdDevie where idDevie="+idDevie+"").Rows[0][0]);
         }
         public static double TotalTTC(int idDevie)
         {
             // TTC per line is qty*price*(1+tva/100), e.g. 3*10 at 20 gives 36.
-            return Convert.ToDouble(Connection.AfichResult("select Sum(Qte*price+(Qte*price*tva/100)) from T_PrdDevie where idDevie=" + idDevie + "").Rows[0][0]);
+            return Convert.ToDouble(Connection.AfichResult("select ifnull(Sum(Qte*price+(Qte*price*tva/100)),0) from T_PrdDevie where idDevie=" + idDevie + "").Rows[0][0]);
         }
         public static double TotalTVA(int idDevie)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(Qte*price*tva/100) from T_PrdDevie where idDevie=" + idDevie + "").Rows[0][0]);
+            return Convert.ToDouble(Connection.AfichResult("select ifnull(Sum(Qte*price*tva/100),0) from T_PrdDevie where idDevie=" + idDevie + "").Rows[0][0]);
         }
     }
 }

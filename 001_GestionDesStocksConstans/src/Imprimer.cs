@@ -135,7 +135,10 @@ namespace GestionDesStocks.Constans
                     resultTable.AddCell(cirple);
                 }
                 catch
-                { }
+                {
+                    // An empty cell holds the logo's place, so the text lines stay in the wide column.
+                    resultTable.AddCell(new PdfPCell { Border = 0, Rowspan = 3 });
+                }
                     resultTable.HorizontalAlignment = Element.ALIGN_CENTER;
                 PdfPCell a1 = new PdfPCell(a);
                 PdfPCell t1 = new PdfPCell(t);
@@ -243,7 +246,8 @@ namespace GestionDesStocks.Constans
                 }
                 // FileMode.Create overwrites a file printed earlier the same day for the same id.
                 // FileShare.None makes this throw if that file is still open in a viewer.
-                FileStream fs = new FileStream(strPdfPath, FileMode.Create, FileAccess.Write, FileShare.None);
+                using (FileStream fs = new FileStream(strPdfPath, FileMode.Create, FileAccess.Write, FileShare.None))
+                {
                 iTextSharp.text.Document doc = new iTextSharp.text.Document();
                 doc.SetPageSize(iTextSharp.text.PageSize.A4);
                 // The 80-point bottom margin keeps body content clear of the footer, which is
@@ -277,10 +281,10 @@ namespace GestionDesStocks.Constans
                     }
                     catch
                     {
-                        // A failed logo load only warns. The title table then holds just one of
-                        // its two cells; iTextSharp normally drops a final row that is not
-                        // complete, so the type name may not appear.
+                        // A failed logo load only warns; an empty cell takes the logo's place, so the
+                        // row stays complete and the type name is still printed on the right.
                         MessageBox.Show("Sélectionner une Logo dans Parametre", "Logo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        Titre.AddCell(new PdfPCell { Border = 0 });
                     }
                     Paragraph paragraph1 = new Paragraph();
                     paragraph1.Alignment = Element.ALIGN_RIGHT;
@@ -586,11 +590,12 @@ namespace GestionDesStocks.Constans
                 //close the pdf file
                 doc.Close();
                 // The document, writer and stream are closed before the file is opened, so the
-                // viewer gets a complete file. If an exception occurs earlier, the stream stays
-                // open until it is collected, which locks the file.
+                // viewer gets a complete file. If an exception occurs earlier, the using block
+                // still closes the stream, so the file is not left locked.
                 writer.Close();
                 fs.Close();
                 Connection.Ouvrir(strPdfPath);
+                }
             }
             catch (Exception exx)
             {

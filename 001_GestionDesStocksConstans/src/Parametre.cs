@@ -187,10 +187,11 @@ namespace GestionDesStocks.Constans
             q.Parameters.Add("@remarque", DbType.String).Value = remarque;
             q.Parameters.Add("@id", DbType.Int32).Value = this.id;
 
-            // The in-memory fields are set before the query runs, so they change even when
-            // ExecuteQuery returns false. Remarque and defaultdevise are written to the table but
-            // not to the fields, so the getters keep the old values until the object is loaded
-            // again.
+            // The in-memory fields change only when the table was updated.
+            if (!Connection.ExecuteQuery(q))
+            {
+                return false;
+            }
             this.nomSosiete = nomSosiete;
             this.logo = logo;
             this.numRip = numRip;
@@ -203,8 +204,10 @@ namespace GestionDesStocks.Constans
             this.prifixCmd = prifixCmd;
             this.prifixBl = prifixBl;
             this.prifixFacture = prifixFacture;
+            this.remarque = remarque;
+            this.defaultdevise = defaultdevise;
 
-            return Connection.ExecuteQuery(q);
+            return true;
         }
     }
 }

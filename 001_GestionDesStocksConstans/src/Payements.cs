@@ -78,9 +78,9 @@ namespace GestionDesStocks.Constans
         }
         public static DataTable MontantWithLastDate()
         {
-            // Groups by month number only, so the same month of different years is added together;
-            // "01" to "12" sort as text in month order.
-            return Connection.AfichResult("select strftime('%m',p.datePayement),sum(p.price) from T_Factures f, T_Client c,T_Bonde b, T_Payements p where f.idBonde=b.id and c.id=b.idClt and p.idFacture = f.id group by strftime('%m',p.datePayement) order by strftime('%m',p.datePayement) asc limit 12");
+            // Groups by year and month, so the same month of different years stays apart; the last
+            // twelve months with payments come newest first, each labelled "01" to "12".
+            return Connection.AfichResult("select strftime('%m',p.datePayement),sum(p.price) from T_Factures f, T_Client c,T_Bonde b, T_Payements p where f.idBonde=b.id and c.id=b.idClt and p.idFacture = f.id group by strftime('%Y-%m',p.datePayement) order by strftime('%Y-%m',p.datePayement) desc limit 12");
         }
     }
 }

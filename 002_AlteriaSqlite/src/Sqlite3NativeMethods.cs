@@ -37,11 +37,11 @@ namespace Alteria.Sqlite
         [DllImport("sqlite3.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true)]
         public static extern int sqlite3_bind_int64(Sqlite3StatementSafeHandle stmt, int idx, long value);
         [DllImport("sqlite3.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true)]
-        public static extern int sqlite3_bind_blob(Sqlite3StatementSafeHandle stmt, int idx, byte[] value, int length, int memAlloc );
+        public static extern int sqlite3_bind_blob(Sqlite3StatementSafeHandle stmt, int idx, byte[] value, int length, IntPtr memAlloc );
         [DllImport("sqlite3.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
-        public static extern int sqlite3_bind_text16(Sqlite3StatementSafeHandle stmt, int idx, string value, int length, int memAlloc ); // Binds an String. Text must be in UTF-16
+        public static extern int sqlite3_bind_text16(Sqlite3StatementSafeHandle stmt, int idx, string value, int length, IntPtr memAlloc ); // Binds an String. Text must be in UTF-16
         [DllImport("sqlite3.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
-        public static extern int sqlite3_bind_text(Sqlite3StatementSafeHandle stmt, int idx, byte[] value, int length, int memAlloc);
+        public static extern int sqlite3_bind_text(Sqlite3StatementSafeHandle stmt, int idx, byte[] value, int length, IntPtr memAlloc);
         [DllImport("sqlite3.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true)]
         public static extern int sqlite3_bind_double(Sqlite3StatementSafeHandle stmt, int idx, double value); // Binds an Double
         [DllImport("sqlite3.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true)]
@@ -100,7 +100,7 @@ namespace Alteria.Sqlite
         /// Destructor flag values: 0 means the buffer stays valid for the life of the statement,
         /// and -1 makes SQLite take its own copy.
         /// </summary>
-        public static readonly int SQLITE_STATIC = 0;
-        public static readonly int SQLITE_TRANSIENT = -1;
+        public static readonly IntPtr SQLITE_STATIC = IntPtr.Zero;
+        public static readonly IntPtr SQLITE_TRANSIENT = new IntPtr(-1);
     }
 }

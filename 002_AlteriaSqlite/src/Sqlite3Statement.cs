@@ -331,6 +331,8 @@ namespace Alteria.Sqlite
 
         public void Bind(int idx, Sqlite3Value value)
         {
+            // GetColumnValue gives null for SQL NULL, so null binds NULL.
+            if (value == null) { Bind(idx); return; }
             value.Bind(this, idx);
         }
 

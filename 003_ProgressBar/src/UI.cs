@@ -14,7 +14,8 @@ namespace ProgressBar
         private static bool isShown = false;
         private static bool pause = false;
         private static string message = null;
-        private static int interval;
+        // At 100 ms per tick the bar takes about 10 s to reach 100.
+        private static int interval = 100;
         private static int ticks = 0;
         private static int max = 100;
         private static string theme = "Windows8";
@@ -39,11 +40,12 @@ namespace ProgressBar
 
         private void InitLabels()
         {
-            this.rlbl_Message.Text = "Processing, please wait..";
+            this.rlbl_Message.Text = message ?? "Processing, please wait..";
         }
 
         private void InitProgressbar()
         {
+            this.rpb_Main.Maximum = max;
         }
 
         private void InitTimers()
@@ -59,7 +61,7 @@ namespace ProgressBar
 
         void timer1_Tick(object sender, System.EventArgs e)
         {
-            // Each unpaused tick moves the bar one step; at 100 the timer stops and ticks returns
+            // Each unpaused tick moves the bar one step; at max the timer stops and ticks returns
             // to 0.
             if (ticks <= max)
             {
@@ -68,7 +70,7 @@ namespace ProgressBar
                     ticks += 1;
                     rpb_Main.Value = ticks;
 
-                    if (ticks == 100)
+                    if (ticks == max)
                     {
                         this.timer1.Enabled = false;
                         ticks = 0;
@@ -208,8 +210,6 @@ namespace ProgressBar
 
             pause = false;
 
-            // At 100 ms per tick the bar takes about 10 s to reach 100.
-            interval = 100;
             waitingForm.Invoke(new MethodInvoker(delegate()
             {
                 waitingForm.timer1.Interval = interval;

@@ -58,6 +58,7 @@ namespace Tests.AlteriaSqlite
             {
                 conn.ExecuteNoQuery("create table t(a)");
                 Assert.Null(conn.ExecuteScalar("select a from t", null));
+                Assert.Equal(1, (int)conn.ExecuteScalar("select ? is null", new[] { conn.ExecuteScalar("select null", null) }));
                 conn.ExecuteNoQuery("insert into t values(4)");
                 conn.ExecuteNoQuery("insert into t values(9)");
                 Assert.Equal(13, (int)conn.ExecuteScalar("select sum(a) + ? from t", new Sqlite3Value[] { new Sqlite3IntValue(0) }));

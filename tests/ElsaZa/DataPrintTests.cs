@@ -86,6 +86,7 @@ namespace Tests.ElsaZa
             Assert.True(Devies.IsCommande(id));
 
             Assert.True(Devies.Add(1, "2024-05-10", "Bancs", ""));
+            Assert.Equal(new[] { 0.0, 0.0, 0.0 }, new[] { Devies.TotalHT(Devies.lastId()), Devies.TotalTTC(Devies.lastId()), Devies.TotalTVA(Devies.lastId()) });
             Assert.Equal(new object[] { (long)id }, Devies.RechercherWithDate("2024-02-01", "2024-03-31").Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
@@ -93,6 +94,7 @@ namespace Tests.ElsaZa
         public void Job11_InvoiceReport_ListsTheRangeWithItsTotals()
         {
             DataDb.Fresh();
+            DataDb.Invoice(DataDb.Order(), "2024-03-04");
             DataDb.Invoice(DataDb.Order(), "2024-03-05");
             DataDb.Invoice(DataDb.Order(), "2024-04-02");
             string pdf = Path.Combine(DataDb.Home, "rapport.pdf");
@@ -101,9 +103,23 @@ namespace Tests.ElsaZa
             Assert.Contains("Liste des factures du 01/03/2024 au 05/03/2024", text);
             Assert.Contains("05/03/2024", text);
             Assert.DoesNotContain("02/04/2024", text);
+            Assert.Contains("Total du 04/03/2024 : 80.00 DH HT, 93.00 DH TTC", text);
             Assert.Contains("Total du 05/03/2024 : 80.00 DH HT, 93.00 DH TTC", text);
-            Assert.Contains("Total HT : achats 0.00 DH, ventes 80.00 DH, marge 80.00 DH", text);
-            Assert.Contains("Total TTC : achats 0.00 DH, ventes 93.00 DH, marge 93.00 DH", text);
+            Assert.Contains("Total HT : achats 0.00 DH, ventes 160.00 DH, marge 160.00 DH", text);
+            Assert.Contains("Total TTC : achats 0.00 DH, ventes 186.00 DH, marge 186.00 DH", text);
+        }
+
+        [Fact]
+        public void MissingLogo_WarnsAndStillPrintsTitleAndFooter()
+        {
+            DataDb.Fresh();
+            Connection.ExecuteQuery("update T_Parametre set logo = 'absent.jpg', remarque = 'Merci de votre visite'");
+            int id = DataDb.Order();
+            Assert.Equal(new[] { "Logo: Sélectionner une Logo dans Parametre" }, DataDb.ClosingBoxes(() => Imprimer.Commande(id)));
+            string text = DataDb.Text(File.ReadAllLines(DataDb.Opened).Last());
+            Assert.Contains("COMMANDE", text);
+            Assert.Contains("Adresse: 1, Example Street", text);
+            Assert.Contains("Merci de votre visite", text);
         }
 
         [Fact]

@@ -86,6 +86,9 @@ namespace Tests.ElsaZa
             Assert.Equal(93.0, Payements.getTotaleDavance(paid));
             Assert.Equal(133.0, Payements.VentAjouduit());
             Assert.Equal(0.0, Payements.VentHier());
+            Connection.ExecuteQuery("update T_Payements set datePayement = '2023-03-10' where price = 50");
+            Connection.ExecuteQuery("update T_Payements set datePayement = '2024-03-10' where price <> 50");
+            Assert.Equal(new[] { "03|83", "03|50" }, Payements.MontantWithLastDate().Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
         }
 
         [Fact]

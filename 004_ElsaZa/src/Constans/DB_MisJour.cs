@@ -322,14 +322,16 @@ namespace ElsaZa.Constans
                 }
                 memStream.Close();
                 //Get response stream and read output
-                WebResponse response = request.GetResponse();
                 // Decoding uses StreamReader's default encoding, which is UTF-8 unless the body
-                // starts with a byte order mark.
-                StreamReader reader = new StreamReader(
-                   response.GetResponseStream());
+                // starts with a byte order mark. Both are disposed, which frees the connection.
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(
+                   response.GetResponseStream()))
+                {
                 string s = reader.ReadToEnd();
                 string htmlText = s;
                 return htmlText;
+                }
             }
             catch (Exception e)
             {

@@ -24,8 +24,8 @@ namespace ElsaZa.Constans
         private static string fontPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "Arial.ttf");
         /// <summary>
         /// A static font created once from the Arial file with the IDENTITY_H encoding, so
-        /// non-Latin text such as Arabic can be drawn. Imprimer changes its size and colour, so
-        /// those changes carry over into later calls.
+        /// non-Latin text such as Arabic can be drawn. Imprimer sets its size back to 14 for each
+        /// title, then changes its size and colour for the totals.
         /// </summary>
         static iTextSharp.text.Font TotalFont = new iTextSharp.text.Font(BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, true), 14f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
@@ -35,16 +35,18 @@ namespace ElsaZa.Constans
         /// </summary>
         public static void Imprimer (string strPdfPath, DateTime date1, DateTime date2) 
     {
-            // The range test compares dates as strings, so it is correct only if
-            // Parametre.dateFormat sorts chronologically. Name parts are joined with no separator,
-            // and in SQLite a NULL part makes the whole clt value NULL.
+            // The range test and the order compare dates as strings, so they are correct only if
+            // Parametre.dateFormat sorts chronologically; each day's invoices come together. Name
+            // parts are joined with no separator, and in SQLite a NULL part makes the whole clt
+            // value NULL.
             string requete = @"SELECT f.id, c.nom || c.prenom || c.RS as clt,f.dateFacture, f.montant   
                   FROM T_Factures f, T_Bonde b, T_Client c 
-                  WHERE f.idBonde = b.id AND b.idClt = c.id AND f.dateFacture >= '" + date1.ToString(Parametre.dateFormat) + "' AND f.dateFacture <= '" + date2.ToString(Parametre.dateFormat)  +"' order by f.id desc";
+                  WHERE f.idBonde = b.id AND b.idClt = c.id AND f.dateFacture >= '" + date1.ToString(Parametre.dateFormat) + "' AND f.dateFacture <= '" + date2.ToString(Parametre.dateFormat)  +"' order by f.dateFacture desc, f.id desc";
          DataTable dt = Connection.AfichResult(requete);
          
          //Create  pdf file
-                FileStream fileStream = new FileStream(strPdfPath, System.IO.FileMode.Create, System.IO.FileAccess.Write, FileShare.None);
+                using (FileStream fileStream = new FileStream(strPdfPath, System.IO.FileMode.Create, System.IO.FileAccess.Write, FileShare.None))
+                {
                 Document document = new Document();
 
                 document.SetPageSize(PageSize.A4);
@@ -55,6 +57,7 @@ namespace ElsaZa.Constans
                 Phrase phrase0;
                 PdfPCell cell0;
             
+                    TotalFont.Size = 14;
                     phrase0 = new Phrase(String.Format(Properties.Translations.String.List_of_invoices_text, date1.ToString(Parametre.dateFormatFrancais), date2.ToString(Parametre.dateFormatFrancais)), TotalFont);
                     cell0 = new PdfPCell(phrase0);
                     cell0.BorderWidth = 0;
@@ -90,8 +93,8 @@ namespace ElsaZa.Constans
                 Double totalJour = 0;
                 String cltFact = "";
                 // totalFont is the per-day total without tax, and totalJour is the per-day total
-                // with tax. totalF, useHT, buyTTC and buyHT are never reset, so they accumulate
-                // over the whole range.
+                // with tax; both are written and reset at each day change. totalF, useHT, buyTTC
+                // and buyHT are never reset, so they accumulate over the whole range.
                 double totalFont = 0;
                 Double totalF = 0;
                 double useHT = 0;
@@ -101,12 +104,19 @@ namespace ElsaZa.Constans
                 TotalFont.Color = iTextSharp.text.BaseColor.DarkGray;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    // When the date changes, the current day's table is written out and a new one
-                    // is started. Rows are sorted by id descending, so a day can appear more than
-                    // once if ids are not in date order.
+                    // When the date changes, the current day's table and its totals are written out
+                    // and a new one is started. Rows are sorted by date, so each day comes once.
                     if (Convert.ToDateTime(dt.Rows[i][2]).ToString(Parametre.dateFormatFrancais).Trim() != Convert.ToDateTime(idDte).ToString(Parametre.dateFormatFrancais))
                     {
                         idDte = Convert.ToDateTime(dt.Rows[i][2]).ToString(Parametre.dateFormatFrancais);
+                        document.Add(table);
+                        table = new PdfPTable(1);
+                        cell0 = new PdfPCell(new Phrase(String.Format(Properties.Translations.String.Totals_text, cltFact, totalFont, totalJour, typeDevise), TotalFont));
+                        cell0.BorderWidth = 0;
+                        cell0.PaddingLeft = -40;
+                        cell0.PaddingRight = -40;
+                        if (Settings.Default.Langue == "العربية") table.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
+                        table.AddCell(cell0);
                         document.Add(table);
                         table = new PdfPTable(5);
                         table.SpacingBefore = 10;
@@ -190,8 +200,8 @@ namespace ElsaZa.Constans
             document.Add(table);
             // Total de chaque jour
             table = new PdfPTable(1);
-            // This reports only the last day reached: cltFact holds that date, and totalFont and
-            // totalJour were reset at the last day change.
+            // The last day reached: cltFact holds that date, and totalFont and totalJour were
+            // reset at the last day change.
             Phrase phrase = new Phrase(String.Format(Properties.Translations.String.Totals_text, cltFact, totalFont, totalJour, typeDevise), TotalFont);
 
             PdfPCell cell;
@@ -235,6 +245,7 @@ namespace ElsaZa.Constans
                 writer.Close();
                 fileStream.Close();
                 Connection.Ouvrir(strPdfPath);
+                }
                     
       }
 
