@@ -11,7 +11,7 @@ namespace Tests.ElsaZa
     public class DataPrintTests
     {
         [Fact]
-        public void Job4_PrintOrder_WritesAndOpensPdfWithTitleAndTotals()
+        public void PrintOrder_WritesAndOpensPdfWithTitleAndTotals()
         {
             DataDb.Fresh();
             int id = DataDb.Order();
@@ -38,7 +38,7 @@ namespace Tests.ElsaZa
         }
 
         [Fact]
-        public void Job5and6_PrintDeliveryNoteAndInvoice_OnDeliveredQuantities()
+        public void PrintDeliveryNoteAndInvoice_OnDeliveredQuantities()
         {
             DataDb.Fresh();
             int fac = DataDb.Invoice(DataDb.Order());
@@ -61,7 +61,7 @@ namespace Tests.ElsaZa
         }
 
         [Fact]
-        public void Job10_Quote_ListSearchTotalsPdfAndTurnedIntoOrder()
+        public void Quote_ListSearchTotalsPdfAndTurnedIntoOrder()
         {
             DataDb.Fresh();
             Clients.Add("Meuble SA", "", "", "", "", "", "", "", 1);
@@ -91,7 +91,7 @@ namespace Tests.ElsaZa
         }
 
         [Fact]
-        public void Job11_InvoiceReport_ListsTheRangeWithItsTotals()
+        public void InvoiceReport_ListsTheRangeWithItsTotals()
         {
             DataDb.Fresh();
             DataDb.Invoice(DataDb.Order(), "2024-03-04");
@@ -123,7 +123,7 @@ namespace Tests.ElsaZa
         }
 
         [Fact]
-        public void Job13_SettingsFile_DefaultsToHeaderAndFooterAndTurnsThemOff()
+        public void SettingsFile_DefaultsToHeaderAndFooterAndTurnsThemOff()
         {
             DataDb.Fresh();
             string file = Path.Combine(DataDb.Home, "Gstock", "db", "setting");

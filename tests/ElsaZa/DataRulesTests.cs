@@ -108,7 +108,7 @@ namespace Tests.ElsaZa
         [InlineData("T_Pays")]
         [InlineData("T_Unite")]
         [InlineData("T_TypePayement")]
-        public void Job12_ReferenceData_SoftDeleteHidesFromListKeepsTheRow(string table)
+        public void ReferenceData_SoftDeleteHidesFromListKeepsTheRow(string table)
         {
             DataDb.Fresh();
             Func<DataTable> list;
@@ -133,7 +133,7 @@ namespace Tests.ElsaZa
         }
 
         [Fact]
-        public void Job12_Parametre_ReadByPosition()
+        public void Parametre_ReadByPosition()
         {
             DataDb.Fresh();
             TypeDevise.Add("EUR");
@@ -146,7 +146,7 @@ namespace Tests.ElsaZa
         }
 
         [Fact]
-        public void Job12_PhotosCharge_BothCopiesAddListAndDeleteByCharge()
+        public void PhotosCharge_BothCopiesAddListAndDeleteByCharge()
         {
             DataDb.Fresh();
             global::ElsaZa.Constans.PhotosCharge.Add("a.jpg", 7);
@@ -179,7 +179,7 @@ namespace Tests.ElsaZa
         }
 
         [Fact]
-        public void Job14_GetValues_PostsAFormAndReturnsTheAnswer()
+        public void GetValues_PostsAFormAndReturnsTheAnswer()
         {
             var listener = new HttpListener();
             int port = new Random().Next(20000, 40000);
