@@ -23,7 +23,7 @@ namespace Alteria.Sqlite
         /// Readonly fixes only the reference; the record's setters stay public, so any change to
         /// its fields is seen by every user of this shared instance.
         /// </summary>
-        public readonly static MetaRecord VersionRecord = new MetaRecord() { Id = 0, MetaValue = new Sqlite3TextValue("0") };
+        public readonly static MetaRecord VersionRecord = new MetaRecord() { Id = Version, MetaValue = new Sqlite3TextValue("0") };
 
         public const int Version = 0;
         public const int Model = 1;
@@ -50,12 +50,12 @@ namespace Alteria.Sqlite
         {
             // Declared "Int", not "INTEGER", so Id is an ordinary unique key rather than a rowid
             // alias; inserting an existing Id breaks the key constraint.
-            string IdStr = Sqlite3Sql.ColumnDef(Id, "Int", "primary key");
+            string idStr = Sqlite3Sql.ColumnDef(Id, "Int", "primary key");
             // No declared type means no affinity, so each value keeps the storage class it was
             // bound with (int, long or text).
             string metaValueStr = Sqlite3Sql.ColumnDef(MetaValue, string.Empty);
             // "if not exists" lets Create run on every open without failing once the table exists.
-            CreateTableSql = Sqlite3Sql.CreateTable(" if not exists MetaTable", IdStr, metaValueStr);
+            CreateTableSql = Sqlite3Sql.CreateTable(" if not exists MetaTable", idStr, metaValueStr);
             string[] columnNames = { Id, MetaValue };
             InsertSql = Sqlite3Sql.Insert(TableName, columnNames);
             // Placeholders are numbered SET columns first, then the WHERE Id, so Update binds Id
@@ -159,17 +159,17 @@ namespace Alteria.Sqlite
             Update(conn, rec);
         }
 
-        public void Delete(Sqlite3Connection conn, int Id)
+        public void Delete(Sqlite3Connection conn, int id)
         {
             using (Sqlite3Statement stmt = conn.CreateStatement(DeleteSql)) {
-                stmt.Bind(1, Id);
+                stmt.Bind(1, id);
                 stmt.Step();
             }
         }
 
         public Sqlite3Reader Select(Sqlite3Connection conn, bool disposeConnection)
         {
-            return conn.ExecuteQuery(SelectSql, (Sqlite3Value[])null, disposeConnection);
+            return conn.ExecuteQuery(SelectSql, null, disposeConnection);
         }
 
         public int SelectCount(Sqlite3Connection conn)
@@ -205,8 +205,7 @@ namespace Alteria.Sqlite
             using (Sqlite3Reader reader = conn.ExecuteQuery(sql, bindValues)) {
                 List<MetaRecord> result = new List<MetaRecord>();
                 while (reader.Read()) {
-                    MetaRecord r = getRecordFunc(reader);
-                    result.Add(r);
+                    result.Add(getRecordFunc(reader));
                 }
                 return result;
             }

@@ -51,10 +51,10 @@ namespace Alteria.Sqlite {
 			// sqlite3_step returns 100 (SQLITE_ROW) when a row is ready and 101 (SQLITE_DONE) when
 			// the results are exhausted. Any other code throws with the SQL text attached.
 			int rc = Sqlite3NativeMethods.sqlite3_step(_stmt.SafeHandle);
-			if (rc == 100) {
+			if (rc == Sqlite3ReturnCode.SQLITE_ROW) {
 				// we have a row 
 				return true;
-			} else if (rc == 101) {
+			} else if (rc == Sqlite3ReturnCode.SQLITE_DONE) {
 				// done!
 				return false;
 			} else {

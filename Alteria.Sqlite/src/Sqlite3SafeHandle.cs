@@ -24,13 +24,7 @@ namespace Alteria.Sqlite
             // sqlite3_close returns 0 (SQLITE_OK) only when it succeeds. It fails while statements
             // or backups on the connection are still open, so those must be released first. A
             // false return marks the release as failed.
-            int result = Sqlite3NativeMethods.sqlite3_close(handle);
-            if (result == 0) {
-                return true;
-            }
-            else {
-                return false;
-            }
+            return Sqlite3NativeMethods.sqlite3_close(handle) == Sqlite3ReturnCode.SQLITE_OK;
         }
     }
 

@@ -18,17 +18,17 @@ namespace Alteria.Sqlite
         public static explicit operator int(Sqlite3Value value)
         {
             // A null reference fails both type tests and ends in InvalidCastException.
-            var v1 = value as Sqlite3IntValue;
-            if (v1 != null)
+            var intValue = value as Sqlite3IntValue;
+            if (intValue != null)
             {
-                return v1.Value;
+                return intValue.Value;
             }
-            var v2 = value as Sqlite3LongValue;
-            if (v2 != null)
+            var longValue = value as Sqlite3LongValue;
+            if (longValue != null)
             {
-                if (v2.Value <= Int32.MaxValue && v2.Value >= Int32.MinValue)
+                if (longValue.Value <= Int32.MaxValue && longValue.Value >= Int32.MinValue)
                 {
-                    return (int)(v2.Value);
+                    return (int)(longValue.Value);
                 }
                 throw new InvalidCastException();
             }
@@ -40,10 +40,10 @@ namespace Alteria.Sqlite
         /// </summary>
         public static explicit operator long(Sqlite3Value value)
         {
-            var v1 = value as Sqlite3LongValue;
-            if (v1 != null)
+            var longValue = value as Sqlite3LongValue;
+            if (longValue != null)
             {
-                return v1.Value;
+                return longValue.Value;
             }
             throw new InvalidCastException();
         }
@@ -53,19 +53,19 @@ namespace Alteria.Sqlite
         /// </summary>
         public static explicit operator string(Sqlite3Value value)
         {
-            var v1 = value as Sqlite3TextValue;
-            if (v1 != null)
+            var textValue = value as Sqlite3TextValue;
+            if (textValue != null)
             {
-                return v1.Value;
+                return textValue.Value;
             }
             throw new InvalidCastException();
         }
         public static explicit operator double(Sqlite3Value value)
         {
-            var v1 = value as Sqlite3DoubleValue;
-            if (v1 != null)
+            var doubleValue = value as Sqlite3DoubleValue;
+            if (doubleValue != null)
             {
-                return v1.Value;
+                return doubleValue.Value;
             }
             throw new InvalidCastException();
         }
