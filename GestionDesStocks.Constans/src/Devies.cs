@@ -128,8 +128,7 @@ namespace GestionDesStocks.Constans
 
         public static Devies GetDevieWithID(int id)
         {
-            DataTable dt;
-            dt = Connection.AfichResult("select * from T_Devies where id=" + id + "");
+            DataTable dt = Connection.AfichResult("select * from T_Devies where id=" + id + "");
             return new Devies(id, Convert.ToInt32(dt.Rows[0][1]), dt.Rows[0][2].ToString(), dt.Rows[0][3].ToString(), dt.Rows[0][4].ToString(), Convert.ToInt32(dt.Rows[0][5]));
         }
 

@@ -22,7 +22,7 @@ namespace GestionDesStocks.Constans
         public static void Commande(int idCmd)
         {
             string output = Path.Combine(Connection.Root, "Gstock", "Impression", "Commandes");
-            if (!(Directory.Exists(output)))
+            if (!Directory.Exists(output))
             {
                 Directory.CreateDirectory(output);
             }
@@ -32,7 +32,7 @@ namespace GestionDesStocks.Constans
             // VAT and line total. The line total is computed in SQL as price × quantity, for
             // example 3 × 12.5 = 37.5.
             DataTable dtbl = Connection.AfichResult("select pc.produit, pc.Qte, pc.price, pc.tva, pc.price*pc.Qte from T_PrdCmd pc where pc.idCmd=" + idCmd);
-            imprimer(1, dtbl, idCmd, pdf_file);
+            imprimer(COMMANDE, dtbl, idCmd, pdf_file);
 
         }
         /// <summary>
@@ -43,7 +43,7 @@ namespace GestionDesStocks.Constans
         {
             int idBnd=Factures.GetFacureWithID(idFac).IdBonde;
             string output = Path.Combine(Connection.Root, "Gstock", "Impression", "Factures");
-            if (!(Directory.Exists(output)))
+            if (!Directory.Exists(output))
             {
                 Directory.CreateDirectory(output);
             }
@@ -52,7 +52,7 @@ namespace GestionDesStocks.Constans
             // The line total uses bp.qte (delivered), so it matches the Bonde totals printed below
             // the table.
             DataTable dtbl = Connection.AfichResult("select pc.produit, bp.qte, pc.price, pc.tva, pc.price*bp.qte from T_PrdCmd pc,T_BondePrd bp where pc.id=bp.idPrdCmd and bp.idBonde=" + idBnd );
-            imprimer(2, dtbl, idFac, pdf_file);
+            imprimer(FACTURE, dtbl, idFac, pdf_file);
         }
         /// <summary>
         /// Quote PDFs go to Gstock\Impression\Devies, using the same file naming as orders.
@@ -60,14 +60,14 @@ namespace GestionDesStocks.Constans
         public static void Devie(int idDevi)
         {
             string output = Path.Combine(Connection.Root, "Gstock", "Impression", "Devies");
-            if (!(Directory.Exists(output)))
+            if (!Directory.Exists(output))
             {
                 Directory.CreateDirectory(output);
             }
             string pdf_file = Path.Combine(output, idDevi+"_" + DateTime.Now.ToString("dd_MM_yyyy")  + ".pdf");
 
             DataTable dtbl = Connection.AfichResult("select pc.produit, pc.Qte, pc.price, pc.tva, pc.price*pc.Qte from T_PrdDevie pc where pc.idDevie=" + idDevi);
-            imprimer(3, dtbl, idDevi, pdf_file);
+            imprimer(DEVIE, dtbl, idDevi, pdf_file);
         }
         /// <summary>
         /// The delivery note uses a separate folder tree from the other types. Its three columns,
@@ -76,14 +76,14 @@ namespace GestionDesStocks.Constans
         public static void BondeL(int idBonde)
         {
             string output = Path.Combine(Connection.Root, "Gstock", "Bon de livraison", "Bon_de_livraison");
-            if (!(Directory.Exists(output)))
+            if (!Directory.Exists(output))
             {
                 Directory.CreateDirectory(output);
             }
             string pdf_file = Path.Combine(output, idBonde + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf");
 
             DataTable dtbl = Connection.AfichResult("select pc.produit,pc.Qte,bp.qte from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and idBonde =" + idBonde);
-            imprimer(4, dtbl, idBonde, pdf_file);
+            imprimer(BONDE, dtbl, idBonde, pdf_file);
         }
         public class Footer : PdfPageEventHelper
         {
@@ -125,14 +125,14 @@ namespace GestionDesStocks.Constans
                 {
                     Image image = Image.GetInstance(Parametre.GetPArametres().Logo);
                     image.ScaleAbsolute(60f,37f);
-                    PdfPCell cirple = new PdfPCell(image);
-                    cirple.Border = 0;
-                    cirple.HorizontalAlignment = Element.ALIGN_CENTER;
+                    PdfPCell logoCell = new PdfPCell(image);
+                    logoCell.Border = 0;
+                    logoCell.HorizontalAlignment = Element.ALIGN_CENTER;
                     // Rowspan 3 keeps the logo in the 10% column beside all three text lines. The
                     // lines themselves go into the 90% column.
-                    cirple.Rowspan = 3;
-                    cirple.PaddingLeft = 40;
-                    resultTable.AddCell(cirple);
+                    logoCell.Rowspan = 3;
+                    logoCell.PaddingLeft = 40;
+                    resultTable.AddCell(logoCell);
                 }
                 catch
                 {
@@ -165,7 +165,6 @@ namespace GestionDesStocks.Constans
         private const int FACTURE = 2;
         private const int DEVIE = 3;
         private const int BONDE = 4;
-        static int tt = -1;
         /// <summary>
         /// Builds the PDF for one document type (1 commande, 2 facture, 3 devis, 4 bon de
         /// livraison) from rows already selected by the caller, then opens it with the default
@@ -178,11 +177,11 @@ namespace GestionDesStocks.Constans
             {
                 Clients c = null;
                 string typeDoc = "";
-                double TtalHT = 0;
-                double Tva = 0;
-                double Ttl = 0;
-                String tvaV = "";
-                String N = "";
+                double totalHT = 0;
+                double totalTVA = 0;
+                double totalTTC = 0;
+                String tauxTVA = "";
+                String numero = "";
                 String objet = "";
                 String date = "";
                 string devise = "";
@@ -192,22 +191,22 @@ namespace GestionDesStocks.Constans
                     typeDoc = "Devis";
                     Devies dv = Devies.GetDevieWithID(id);
                     c = Clients.getClientWithId(dv.IdClt);
-                    N = dv.Id.ToString();
+                    numero = dv.Id.ToString();
                     objet = dv.Sujet;
                     date = Convert.ToDateTime(dv.Date).ToString("d/MM/yyyy");
                     devise = TypeDevise.GetTypeDeviseWithID(dv.TypeDevise).Devise;
                     rem = dv.Remarque;
-                    tvaV = getTvaDevie(id);
-                    TtalHT = Devies.TotalHT(id);
-                    Ttl = Devies.TotalTTC(id);
-                    Tva = Devies.TotalTVA(id);
+                    tauxTVA = getTvaDevie(id);
+                    totalHT = Devies.TotalHT(id);
+                    totalTTC = Devies.TotalTTC(id);
+                    totalTVA = Devies.TotalTVA(id);
                 }
                 else if (TypeDocumment == BONDE)
                 {
                     Bonde b = Bonde.BondeWithId(id);
                     typeDoc = "Bon de livraison";
                     c = Clients.getClientWithId(b.IdClt);
-                    N = b.Id.ToString();
+                    numero = b.Id.ToString();
                     objet = b.Sujet;
                     date = Convert.ToDateTime(b.Date).ToString("d/MM/yyyy");
                     rem = b.Remarque;
@@ -217,15 +216,15 @@ namespace GestionDesStocks.Constans
                     typeDoc = "Commande";
                     Commandes com = Commandes.GetCommadeWithId(id);
                     c = Clients.getClientWithId(com.IdClt);
-                    N = com.Id.ToString();
+                    numero = com.Id.ToString();
                     objet = com.Sujet;
                     date = Convert.ToDateTime(com.Date).ToString("d/MM/yyyy");
                     devise = TypeDevise.GetTypeDeviseWithID(com.TypeDevise).Devise;
                     rem = com.Remarque;
-                    tvaV = getTvaCmd(id);
-                    TtalHT = Commandes.TotalHT(id);
-                    Ttl = Commandes.TotalTTC(id);
-                    Tva = Commandes.TotalTVA(id);
+                    tauxTVA = getTvaCmd(id);
+                    totalHT = Commandes.TotalHT(id);
+                    totalTTC = Commandes.TotalTTC(id);
+                    totalTVA = Commandes.TotalTVA(id);
                 }
                 else
                 {
@@ -234,15 +233,15 @@ namespace GestionDesStocks.Constans
                     Bonde bnd = Bonde.BondeWithId(fac.IdBonde);
                     Commandes com = Commandes.GetCommadeWithId(bnd.IdCmd);
                     c = Clients.getClientWithId(com.IdClt);
-                    N = fac.Id.ToString();
+                    numero = fac.Id.ToString();
                     objet = com.Sujet;
                     date = Convert.ToDateTime(fac.DateFacture).ToString("d/MM/yyyy");
                     devise = TypeDevise.GetTypeDeviseWithID(com.TypeDevise).Devise;
                     rem = com.Remarque;
-                    tvaV = getTvaFact(bnd.Id);
-                    TtalHT = Bonde.TotalHT(bnd.Id);
-                    Ttl = Bonde.TotalTTC(bnd.Id);
-                    Tva = Bonde.TotalTVA(bnd.Id);
+                    tauxTVA = getTvaFact(bnd.Id);
+                    totalHT = Bonde.TotalHT(bnd.Id);
+                    totalTTC = Bonde.TotalTTC(bnd.Id);
+                    totalTVA = Bonde.TotalTVA(bnd.Id);
                 }
                 // FileMode.Create overwrites a file printed earlier the same day for the same id.
                 // FileShare.None makes this throw if that file is still open in a viewer.
@@ -262,7 +261,7 @@ namespace GestionDesStocks.Constans
                 // When the setting is true the title row holds the logo on the left and the
                 // upper-cased type name on the right. When it is false only the type name is
                 // shown, with extra top padding in place of the logo.
-                if(ReadFromBinaryFile<bool>())
+                if(ReadFromJsonFile<bool>())
                 {
                     PdfPTable Titre = new PdfPTable(2);
                     Titre.SpacingBefore = 20;
@@ -318,48 +317,48 @@ namespace GestionDesStocks.Constans
                 }
                 Paragraph paragraph = new Paragraph();
 
-                Font gray = new Font((BaseFont)null, 9f, Font.BOLD, BaseColor.Black);
-                Font blue = new Font((BaseFont)null, 9f, Font.NORMAL, BaseColor.Black);
+                Font labelFont = new Font((BaseFont)null, 9f, Font.BOLD, BaseColor.Black);
+                Font valueFont = new Font((BaseFont)null, 9f, Font.NORMAL, BaseColor.Black);
                 paragraph.Alignment = Element.ALIGN_LEFT;
-                paragraph.Add(new iTextSharp.text.Chunk("\nClient     : ", gray));
-                string s = "";
+                paragraph.Add(new iTextSharp.text.Chunk("\nClient     : ", labelFont));
+                string nomClient = "";
                 // The company name (RS) takes priority. Otherwise the last name and first name are
                 // used, or the first name alone when the last name is empty.
                 if (c.RS != "")
                 {
-                    s = c.RS;
+                    nomClient = c.RS;
                 }
                 else 
                     if(c.Nom=="")
                 {
-                    s = c.Prenom;
+                    nomClient = c.Prenom;
                 }
                 else
                 {
-                    s = c.Nom+" "+c.Prenom;
+                    nomClient = c.Nom+" "+c.Prenom;
                 }
-                paragraph.Add(new iTextSharp.text.Chunk(s, blue));
-                paragraph.Add(new iTextSharp.text.Chunk("\nAdresse : ", gray));
-                paragraph.Add(new iTextSharp.text.Chunk(c.Adresse + " " + Villes.getVilleWithID(c.Ville).Ville, blue));
+                paragraph.Add(new iTextSharp.text.Chunk(nomClient, valueFont));
+                paragraph.Add(new iTextSharp.text.Chunk("\nAdresse : ", labelFont));
+                paragraph.Add(new iTextSharp.text.Chunk(c.Adresse + " " + Villes.getVilleWithID(c.Ville).Ville, valueFont));
                 if (c.Tele != "" || c.Tele2 != "")
                 {
-                    paragraph.Add(new iTextSharp.text.Chunk("\nTél          : ", gray));
-                    paragraph.Add(new iTextSharp.text.Chunk(c.Tele + " / " + c.Tele2, blue));
+                    paragraph.Add(new iTextSharp.text.Chunk("\nTél          : ", labelFont));
+                    paragraph.Add(new iTextSharp.text.Chunk(c.Tele + " / " + c.Tele2, valueFont));
                 }
                 
                 paragraph.IndentationLeft = doc.PageSize.Width / 3;
                 doc.Add(paragraph);
                 Paragraph paragraph2 = new Paragraph();
                 paragraph2.Alignment = Element.ALIGN_LEFT;
-                paragraph2.Add(new iTextSharp.text.Chunk("\nN°      : ", gray));
-                paragraph2.Add(new iTextSharp.text.Chunk(N, blue));
+                paragraph2.Add(new iTextSharp.text.Chunk("\nN°      : ", labelFont));
+                paragraph2.Add(new iTextSharp.text.Chunk(numero, valueFont));
                 if (objet!="")
                 {
-                    paragraph2.Add(new iTextSharp.text.Chunk("\nSujet : ", gray));
-                    paragraph2.Add(new iTextSharp.text.Chunk(objet, blue));
+                    paragraph2.Add(new iTextSharp.text.Chunk("\nSujet : ", labelFont));
+                    paragraph2.Add(new iTextSharp.text.Chunk(objet, valueFont));
                 }
-                paragraph2.Add(new iTextSharp.text.Chunk("\nDate  : ", gray));
-                paragraph2.Add(new iTextSharp.text.Chunk(date, blue));
+                paragraph2.Add(new iTextSharp.text.Chunk("\nDate  : ", labelFont));
+                paragraph2.Add(new iTextSharp.text.Chunk(date, valueFont));
                 doc.Add(paragraph2);
 
                 doc.Add(new iTextSharp.text.Chunk("\n", f));
@@ -430,7 +429,7 @@ namespace GestionDesStocks.Constans
                 }
                 f = new iTextSharp.text.Font((BaseFont)null, 8f, Font.NORMAL, BaseColor.Black);
 
-                 if(ReadFromBinaryFile<bool>())
+                 if(ReadFromJsonFile<bool>())
                  writer.PageEvent = new Footer();
                 for (int i = 0; i < dtblTable.Rows.Count; i++)
                 {
@@ -463,10 +462,10 @@ namespace GestionDesStocks.Constans
                 if (TypeDocumment != BONDE)
                 {
                             
-                    // b records that the invoice layout, with payments and totals side by side,
-                    // was already written. This keeps the plain totals block below from printing
+                    // totalsPrinted records that the invoice layout, with payments and totals side
+                    // by side, was already written. This keeps the plain totals block below from printing
                     // them a second time.
-                    bool b = false;
+                    bool totalsPrinted = false;
                     if (TypeDocumment == FACTURE)
                         {
                         DataTable dtbl = Connection.AfichResult("select p.datePayement,p.price ,t.type from T_Payements p,T_TypePayement t where p.typePayement=t.id and p.idFacture=" + id);
@@ -475,26 +474,26 @@ namespace GestionDesStocks.Constans
                         if(dtbl.Rows.Count>0)
                         {
                             f = new iTextSharp.text.Font((BaseFont)null, 8f, Font.BOLD, BaseColor.White);
-                            PdfPTable table2 = new PdfPTable(2);
-                            PdfPTable table1 = new PdfPTable(dtbl.Columns.Count);
-                            table2.WidthPercentage = 100;
-                            table2.SetWidths(new int[] { 60, 40 });
+                            PdfPTable layoutTable = new PdfPTable(2);
+                            PdfPTable paymentsTable = new PdfPTable(dtbl.Columns.Count);
+                            layoutTable.WidthPercentage = 100;
+                            layoutTable.SetWidths(new int[] { 60, 40 });
                             PdfPCell cell = new PdfPCell();
                             cell.PaddingBottom = 10;
                             cell.PaddingLeft = 5;
                             cell.BackgroundColor = BaseColor.Gray;
                             cell.AddElement(new iTextSharp.text.Chunk("Date de paiement", f));
-                            table1.AddCell(cell);
+                            paymentsTable.AddCell(cell);
                             cell = new PdfPCell();
                             cell.PaddingLeft = 5;
                             cell.BackgroundColor = BaseColor.Gray;
                             cell.AddElement(new iTextSharp.text.Chunk("Prix (" + devise + ")", f));
-                            table1.AddCell(cell);
+                            paymentsTable.AddCell(cell);
                             cell = new PdfPCell();
                             cell.PaddingLeft = 5;
                             cell.BackgroundColor = BaseColor.Gray;
                             cell.AddElement(new iTextSharp.text.Chunk("Type de paiement", f));
-                            table1.AddCell(cell);
+                            paymentsTable.AddCell(cell);
 
                             f = new iTextSharp.text.Font((BaseFont)null, 8f, iTextSharp.text.Font.NORMAL, BaseColor.Black);
                             string value;
@@ -511,7 +510,7 @@ namespace GestionDesStocks.Constans
                                     // The payment date is re-parsed from its string form using the
                                     // current culture before being reformatted as dd/MM/yyyy.
                                     if(j==0)
-                                    { value= Convert.ToDateTime(value).ToString("dd/MM/yyyy"); }
+                                    { value= Convert.ToDateTime(value).ToString(Parametre.dateFormatFrancais); }
                                     // Amounts are shown with two decimals, for example 1234.5
                                     // becomes "1234.50". The decimal separator follows the current
                                     // culture.
@@ -520,7 +519,7 @@ namespace GestionDesStocks.Constans
                                     Paragraph par = new Paragraph(value, f);
                                     par.Alignment = Element.ALIGN_CENTER;
                                     cell2.AddElement(par);
-                                    table1.AddCell(cell2);
+                                    paymentsTable.AddCell(cell2);
                                 }
                                 
                             }
@@ -529,60 +528,60 @@ namespace GestionDesStocks.Constans
                             // again with AddElement, after the caption. In iTextSharp, AddElement
                             // switches the cell to composite mode and discards the content given
                             // to the constructor, so it is displayed only once, below the caption.
-                            PdfPCell fcell1 = new PdfPCell(table1);
+                            PdfPCell fcell1 = new PdfPCell(paymentsTable);
                             fcell1.PaddingRight = 20;
                             fcell1.PaddingTop=20;
                             fcell1.Border = 0;
                             fcell1.AddElement(new Paragraph("Paiments\n"));
-                            fcell1.AddElement(table1);
-                            table2.AddCell(fcell1);
+                            fcell1.AddElement(paymentsTable);
+                            layoutTable.AddCell(fcell1);
 
                             Paragraph paragraph1 = new Paragraph();
                             // The indent leaves about 220 points at the right edge of the page for
                             // the totals. On A4 (595 points wide) that is an indent of about 375
                             // points.
                             paragraph1.IndentationLeft = doc.PageSize.Width - 220;
-                            paragraph1.Add(new iTextSharp.text.Chunk("Totale HT  : ", gray));
-                            paragraph1.Add(new iTextSharp.text.Chunk(string.Format("{0:0.00}", TtalHT) + " " + devise, blue));
-                            paragraph1.Add(new iTextSharp.text.Chunk("\n\nTotal TVA : ", gray));
-                            paragraph1.Add(new iTextSharp.text.Chunk(string.Format("{0:0.00}", Tva) + " " + devise, blue));
-                            paragraph1.Add(new iTextSharp.text.Chunk("\n\nTVA           : ", gray));
-                            paragraph1.Add(new iTextSharp.text.Chunk(tvaV, blue));
-                            paragraph1.Add(new iTextSharp.text.Chunk("\n\nTotal TTC : ", gray));
-                            paragraph1.Add(new iTextSharp.text.Chunk(string.Format("{0:0.00}", Ttl) + " " + devise, blue));
+                            paragraph1.Add(new iTextSharp.text.Chunk("Totale HT  : ", labelFont));
+                            paragraph1.Add(new iTextSharp.text.Chunk(string.Format("{0:0.00}", totalHT) + " " + devise, valueFont));
+                            paragraph1.Add(new iTextSharp.text.Chunk("\n\nTotal TVA : ", labelFont));
+                            paragraph1.Add(new iTextSharp.text.Chunk(string.Format("{0:0.00}", totalTVA) + " " + devise, valueFont));
+                            paragraph1.Add(new iTextSharp.text.Chunk("\n\nTVA           : ", labelFont));
+                            paragraph1.Add(new iTextSharp.text.Chunk(tauxTVA, valueFont));
+                            paragraph1.Add(new iTextSharp.text.Chunk("\n\nTotal TTC : ", labelFont));
+                            paragraph1.Add(new iTextSharp.text.Chunk(string.Format("{0:0.00}", totalTTC) + " " + devise, valueFont));
                             fcell1 = new PdfPCell(paragraph1);
                             fcell1.Border = 0;
                             fcell1.PaddingTop = 40;
                             fcell1.PaddingLeft = 80;
-                            table2.AddCell(fcell1);
+                            layoutTable.AddCell(fcell1);
 
-                            doc.Add(table2);
-                            b = true;
+                            doc.Add(layoutTable);
+                            totalsPrinted = true;
                         }
                         }
                     
                 
 
-                    if(!b)
+                    if(!totalsPrinted)
                     {
                         Paragraph paragraph1 = new Paragraph();
                         paragraph1.IndentationLeft = doc.PageSize.Width - 220;
-                        paragraph1.Add(new iTextSharp.text.Chunk("\nTotale HT  : ", gray));
-                        paragraph1.Add(new iTextSharp.text.Chunk( string.Format("{0:0.00}", TtalHT) + " " + devise, blue));
-                        paragraph1.Add(new iTextSharp.text.Chunk("\nTotal TVA : ", gray));
-                        paragraph1.Add(new iTextSharp.text.Chunk(string.Format("{0:0.00}", Tva) + " " + devise, blue));
-                        paragraph1.Add(new iTextSharp.text.Chunk("\nTVA           : ", gray));
-                        paragraph1.Add(new iTextSharp.text.Chunk(tvaV, blue));
-                        paragraph1.Add(new iTextSharp.text.Chunk("\nTotal TTC : ", gray));
-                        paragraph1.Add(new iTextSharp.text.Chunk(string.Format("{0:0.00}", Ttl) + " " + devise, blue));
+                        paragraph1.Add(new iTextSharp.text.Chunk("\nTotale HT  : ", labelFont));
+                        paragraph1.Add(new iTextSharp.text.Chunk( string.Format("{0:0.00}", totalHT) + " " + devise, valueFont));
+                        paragraph1.Add(new iTextSharp.text.Chunk("\nTotal TVA : ", labelFont));
+                        paragraph1.Add(new iTextSharp.text.Chunk(string.Format("{0:0.00}", totalTVA) + " " + devise, valueFont));
+                        paragraph1.Add(new iTextSharp.text.Chunk("\nTVA           : ", labelFont));
+                        paragraph1.Add(new iTextSharp.text.Chunk(tauxTVA, valueFont));
+                        paragraph1.Add(new iTextSharp.text.Chunk("\nTotal TTC : ", labelFont));
+                        paragraph1.Add(new iTextSharp.text.Chunk(string.Format("{0:0.00}", totalTTC) + " " + devise, valueFont));
                         doc.Add(paragraph1);
                     }
                
                 }
 
                 Paragraph paragraph3 = new Paragraph();
-                blue = new Font(Font.TIMES_ROMAN, 11f, Font.NORMAL, BaseColor.Black);
-                paragraph3.Add(new iTextSharp.text.Chunk("\n"+rem, blue));
+                valueFont = new Font(Font.TIMES_ROMAN, 11f, Font.NORMAL, BaseColor.Black);
+                paragraph3.Add(new iTextSharp.text.Chunk("\n"+rem, valueFont));
                 doc.Add(paragraph3);
 
 
@@ -597,9 +596,9 @@ namespace GestionDesStocks.Constans
                 Connection.Ouvrir(strPdfPath);
                 }
             }
-            catch (Exception exx)
+            catch (Exception ex)
             {
-                MessageBox.Show(exx.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -611,13 +610,13 @@ namespace GestionDesStocks.Constans
         private static string getTvaFact(int idBonde)
         {
             DataTable dt = Connection.AfichResult("select c.tva from T_PrdCmd c,T_BondePrd b where c.id=b.idPrdCmd and idBonde =" + idBonde);
-            double s = Convert.ToDouble(dt.Rows[0][0]);
+            double firstRate = Convert.ToDouble(dt.Rows[0][0]);
             for (int i = 1; i < dt.Rows.Count; i++)
             {
-                if (s != Convert.ToDouble(dt.Rows[i][0]))
+                if (firstRate != Convert.ToDouble(dt.Rows[i][0]))
                     return "Divers";
             }
-            return s + " %";
+            return firstRate + " %";
         }
         /// <summary>
         /// Same rule as getTvaFact, applied to an order's lines.
@@ -625,37 +624,37 @@ namespace GestionDesStocks.Constans
         private static string getTvaCmd(int idCmd)
         {
             DataTable dt = Connection.AfichResult("select c.tva from T_PrdCmd c where c.idCmd=" + idCmd);
-            double s = Convert.ToDouble(dt.Rows[0][0]);
+            double firstRate = Convert.ToDouble(dt.Rows[0][0]);
             for (int i = 1; i < dt.Rows.Count; i++)
             {
-                if (s != Convert.ToDouble(dt.Rows[i][0]))
+                if (firstRate != Convert.ToDouble(dt.Rows[i][0]))
                     return "Divers";
             }
-            return s + " %";
+            return firstRate + " %";
         }
         /// <summary>
         /// Same rule as getTvaFact, applied to a quote's lines.
         /// </summary>
-        private static string getTvaDevie(int idCmd)
+        private static string getTvaDevie(int idDevie)
         {
-            DataTable dt = Connection.AfichResult("select c.tva from T_PrdDevie c where c.idDevie=" + idCmd);
-            double s = Convert.ToDouble(dt.Rows[0][0]);
+            DataTable dt = Connection.AfichResult("select c.tva from T_PrdDevie c where c.idDevie=" + idDevie);
+            double firstRate = Convert.ToDouble(dt.Rows[0][0]);
             for (int i = 1; i < dt.Rows.Count; i++)
             {
-                if (s != Convert.ToDouble(dt.Rows[i][0]))
+                if (firstRate != Convert.ToDouble(dt.Rows[i][0]))
                     return "Divers";
             }
-            return s + " %";
+            return firstRate + " %";
         }
         /// <summary>
         /// Writes the value as JSON to the settings file. With append false the file is truncated,
-        /// so it holds a single value, which is what ReadFromBinaryFile expects. Appending would
+        /// so it holds a single value, which is what ReadFromJsonFile expects. Appending would
         /// leave several values in the file, and only the first is read back.
         /// </summary>
-        public static void WriteToBinaryFile<T>(T objectToWrite, bool append = false)
+        public static void WriteToJsonFile<T>(T objectToWrite, bool append = false)
         {
-            string str = Path.Combine(Connection.Root, "Gstock", "db", "setting");
-            using (Stream stream = File.Open(str, append ? FileMode.Append : FileMode.Create))
+            string settingsPath = Path.Combine(Connection.Root, "Gstock", "db", "setting");
+            using (Stream stream = File.Open(settingsPath, append ? FileMode.Append : FileMode.Create))
             using (StreamWriter streamWriter = new StreamWriter(stream))
             {
                 var serializer = new JsonSerializer();
@@ -668,34 +667,32 @@ namespace GestionDesStocks.Constans
         /// imprimer calls this twice per document, once for the title block and once to decide
         /// whether to attach the Footer page event.
         /// </summary>
-        public static T ReadFromBinaryFile<T>()
+        public static T ReadFromJsonFile<T>()
         {
-            string str = Path.Combine(Connection.Root, "Gstock", "db", "setting");
+            string settingsPath = Path.Combine(Connection.Root, "Gstock", "db", "setting");
+            try
             {
-                try
+                // SupportMultipleContent lets the reader stop after the first JSON value
+                // instead of failing on whatever follows it.
+                using (Stream stream = File.Open(settingsPath, FileMode.Open))
+                using (JsonTextReader reader = new JsonTextReader(new StreamReader(stream)) { SupportMultipleContent = true })
                 {
-                    // SupportMultipleContent lets the reader stop after the first JSON value
-                    // instead of failing on whatever follows it.
-                    using (Stream stream = File.Open(str, FileMode.Open))
-                    using (JsonTextReader reader = new JsonTextReader(new StreamReader(stream)) { SupportMultipleContent = true })
-                    {
-                        var serializer = new JsonSerializer();
-                        return serializer.Deserialize<T>(reader);
-                    }
-
+                    var serializer = new JsonSerializer();
+                    return serializer.Deserialize<T>(reader);
                 }
-                catch
+
+            }
+            catch
+            {
+                // The settings file is missing or unreadable, so it is rewritten with the JSON
+                // value true and read again. That turns the header and footer on by default. A
+                // second failure here is not caught and reaches the caller.
+                Imprimer.WriteToJsonFile(true, false);// File stream error or DeSerialization error for whatever reason
+                using (Stream stream = File.Open(settingsPath, FileMode.Open))
+                using (JsonTextReader reader = new JsonTextReader(new StreamReader(stream)) { SupportMultipleContent = true })
                 {
-                    // The settings file is missing or unreadable, so it is rewritten with the JSON
-                    // value true and read again. That turns the header and footer on by default. A
-                    // second failure here is not caught and reaches the caller.
-                    Imprimer.WriteToBinaryFile(true, false);// File stream error or DeSerialization error for whatever reason
-                    using (Stream stream = File.Open(str, FileMode.Open))
-                    using (JsonTextReader reader = new JsonTextReader(new StreamReader(stream)) { SupportMultipleContent = true })
-                    {
-                        var serializer = new JsonSerializer();
-                        return serializer.Deserialize<T>(reader);
-                    }
+                    var serializer = new JsonSerializer();
+                    return serializer.Deserialize<T>(reader);
                 }
             }
 

@@ -149,9 +149,8 @@ namespace GestionDesStocks.Constans
         
         public static Parametre GetPArametres(int id)
         {
-            DataTable dt = new DataTable();
             // The id goes straight into the text; it is an int, so only a number can end up there.
-            dt = Connection.AfichResult("select * from T_Parametre where id="+id);
+            DataTable dt = Connection.AfichResult("select * from T_Parametre where id="+id);
             // Columns are read by position, so this relies on the table order id, nomsos, numrip,
             // logo, adresse, email, siteweb, tele, tele2, prefixes, remarque, defaultdevise.
             // Throws if no row matches the id.
@@ -160,8 +159,7 @@ namespace GestionDesStocks.Constans
 
         public static Parametre GetPArametres()
         {
-            DataTable dt = new DataTable();
-            dt = Connection.AfichResult("select * from T_Parametre");
+            DataTable dt = Connection.AfichResult("select * from T_Parametre");
             // Takes the first row returned, with no order given; with an empty table Rows[0]
             // throws.
             return new Parametre(Convert.ToInt32(dt.Rows[0][0]),dt.Rows[0][1].ToString(), dt.Rows[0][2].ToString(), dt.Rows[0][3].ToString(), dt.Rows[0][4].ToString(), dt.Rows[0][5].ToString(), dt.Rows[0][6].ToString(), dt.Rows[0][7].ToString(), dt.Rows[0][8].ToString(), dt.Rows[0][9].ToString(), dt.Rows[0][10].ToString(), dt.Rows[0][11].ToString(), dt.Rows[0][12].ToString(), dt.Rows[0][13].ToString(), Convert.ToInt32(dt.Rows[0][14]));

@@ -36,8 +36,7 @@ namespace GestionDesStocks.Constans
         }
         public static DataTable GetListPayementWithIdFact(int idFac)
         {
-            DataTable dt = Connection.AfichResult("select * from T_Payements where idFacture=" + idFac + "");
-            return dt;
+            return Connection.AfichResult("select * from T_Payements where idFacture=" + idFac + "");
 
         }
 

@@ -102,9 +102,9 @@ namespace ProgressBar
 
                 if (form is System.Windows.Forms.Form)
                 {
-                    var f2 = (System.Windows.Forms.Form)form;
-                    formLocation = ((System.Windows.Forms.Form)f2).Location;
-                    formSize = ((System.Windows.Forms.Form)f2).Size;
+                    var ownerForm = (System.Windows.Forms.Form)form;
+                    formLocation = ownerForm.Location;
+                    formSize = ownerForm.Size;
                 }
             }
 

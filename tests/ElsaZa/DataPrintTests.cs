@@ -128,11 +128,11 @@ namespace Tests.ElsaZa
             DataDb.Fresh();
             string file = Path.Combine(DataDb.Home, "Gstock", "db", "setting");
             Assert.False(File.Exists(file));
-            Assert.True(Imprimer.ReadFromBinaryFile<bool>());
+            Assert.True(Imprimer.ReadFromJsonFile<bool>());
             Assert.Equal("true", File.ReadAllText(file));
 
-            Imprimer.WriteToBinaryFile(false);
-            Assert.False(Imprimer.ReadFromBinaryFile<bool>());
+            Imprimer.WriteToJsonFile(false);
+            Assert.False(Imprimer.ReadFromJsonFile<bool>());
             int id = DataDb.Order();
             string text = DataDb.Print(() => Imprimer.Commande(id));
             Assert.Contains("Commande", text);
