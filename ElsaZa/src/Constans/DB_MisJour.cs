@@ -16,9 +16,9 @@ namespace ElsaZa.Constans
         /// Read once, when the class is first touched, from the application settings. Later changes
         /// to the settings are not seen by this class.
         /// </summary>
-        static int appV = Settings.Default.version;
-        static int appB = Settings.Default.build;
-        static int appC = Settings.Default.code;
+        static int appVersion = Settings.Default.version;
+        static int appBuild = Settings.Default.build;
+        static int appCode = Settings.Default.code;
 
         // Créer les tables
         public static void create()
@@ -328,9 +328,7 @@ namespace ElsaZa.Constans
                 using (StreamReader reader = new StreamReader(
                    response.GetResponseStream()))
                 {
-                string s = reader.ReadToEnd();
-                string htmlText = s;
-                return htmlText;
+                return reader.ReadToEnd();
                 }
             }
             catch (Exception e)

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using ElsaZa.Constans;
 using ElsaZa.Properties;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -83,21 +82,21 @@ namespace ElsaZa.Constans
                 table.LockedWidth = true;
 
                 String typeDevise = TypeDevise.GetTypeDeviseWithID(Parametre.GetPArametres().Defaultdevise).Devise;
-                String idDte = DateTime.Today.ToString(Parametre.dateFormat);
-                // With no invoices in the range, Rows[0] throws and idDte keeps today's date.
+                String currentDay = DateTime.Today.ToString(Parametre.dateFormat);
+                // With no invoices in the range, Rows[0] throws and currentDay keeps today's date.
                 try
                 {
-                    idDte = Convert.ToDateTime(dt.Rows[0][2]).ToString(Parametre.dateFormat);
+                    currentDay = Convert.ToDateTime(dt.Rows[0][2]).ToString(Parametre.dateFormat);
                 }
                 catch { }
                 Double totalJour = 0;
-                String cltFact = "";
-                // totalFont is the per-day total without tax, and totalJour is the per-day total
-                // with tax; both are written and reset at each day change. totalF, useHT, buyTTC
+                String dateFacture = "";
+                // totalJourHT is the per-day total without tax, and totalJour is the per-day total
+                // with tax; both are written and reset at each day change. sellTTC, sellHT, buyTTC
                 // and buyHT are never reset, so they accumulate over the whole range.
-                double totalFont = 0;
-                Double totalF = 0;
-                double useHT = 0;
+                double totalJourHT = 0;
+                Double sellTTC = 0;
+                double sellHT = 0;
                 double buyTTC = 0;
                 double buyHT = 0;
                 TotalFont.Size = 10;
@@ -106,12 +105,12 @@ namespace ElsaZa.Constans
                 {
                     // When the date changes, the current day's table and its totals are written out
                     // and a new one is started. Rows are sorted by date, so each day comes once.
-                    if (Convert.ToDateTime(dt.Rows[i][2]).ToString(Parametre.dateFormatFrancais).Trim() != Convert.ToDateTime(idDte).ToString(Parametre.dateFormatFrancais))
+                    if (Convert.ToDateTime(dt.Rows[i][2]).ToString(Parametre.dateFormatFrancais).Trim() != Convert.ToDateTime(currentDay).ToString(Parametre.dateFormatFrancais))
                     {
-                        idDte = Convert.ToDateTime(dt.Rows[i][2]).ToString(Parametre.dateFormatFrancais);
+                        currentDay = Convert.ToDateTime(dt.Rows[i][2]).ToString(Parametre.dateFormatFrancais);
                         document.Add(table);
                         table = new PdfPTable(1);
-                        cell0 = new PdfPCell(new Phrase(String.Format(Properties.Translations.String.Totals_text, cltFact, totalFont, totalJour, typeDevise), TotalFont));
+                        cell0 = new PdfPCell(new Phrase(String.Format(Properties.Translations.String.Totals_text, dateFacture, totalJourHT, totalJour, typeDevise), TotalFont));
                         cell0.BorderWidth = 0;
                         cell0.PaddingLeft = -40;
                         cell0.PaddingRight = -40;
@@ -124,7 +123,7 @@ namespace ElsaZa.Constans
                         table.TotalWidth = 518f;
                         table.LockedWidth = true;
                         totalJour = 0;
-                        totalFont = 0;
+                        totalJourHT = 0;
 
                     }
                     setCellHeader("E");
@@ -134,7 +133,7 @@ namespace ElsaZa.Constans
                         {
 
                             setCellHeader(Convert.ToDateTime(dt.Rows[i][x]).ToString(Parametre.dateFormatFrancais));
-                            cltFact = Convert.ToDateTime(dt.Rows[i][x]).ToString(Parametre.dateFormatFrancais);
+                            dateFacture = Convert.ToDateTime(dt.Rows[i][x]).ToString(Parametre.dateFormatFrancais);
                         }
                         else if (x == 3)
                         {
@@ -172,12 +171,12 @@ namespace ElsaZa.Constans
                             {
                                 setCell(dtC.Rows[p][j]+ " " + typeDevise);
                                 totalJour = totalJour + Convert.ToDouble( dtC.Rows[p][j]);
-                                totalF = totalF + Convert.ToDouble(dtC.Rows[p][j]);
+                                sellTTC = sellTTC + Convert.ToDouble(dtC.Rows[p][j]);
                             }
                             else if (j == 4)
                             {
-                                totalFont = totalFont + Convert.ToDouble(dtC.Rows[p][j]);
-                                useHT += Convert.ToDouble(dtC.Rows[p][j]);
+                                totalJourHT = totalJourHT + Convert.ToDouble(dtC.Rows[p][j]);
+                                sellHT += Convert.ToDouble(dtC.Rows[p][j]);
                             }
                             else if (j == 5)
                             {
@@ -200,12 +199,11 @@ namespace ElsaZa.Constans
             document.Add(table);
             // Total de chaque jour
             table = new PdfPTable(1);
-            // The last day reached: cltFact holds that date, and totalFont and totalJour were
+            // The last day reached: dateFacture holds that date, and totalJourHT and totalJour were
             // reset at the last day change.
-            Phrase phrase = new Phrase(String.Format(Properties.Translations.String.Totals_text, cltFact, totalFont, totalJour, typeDevise), TotalFont);
+            Phrase phrase = new Phrase(String.Format(Properties.Translations.String.Totals_text, dateFacture, totalJourHT, totalJour, typeDevise), TotalFont);
 
-            PdfPCell cell;
-            cell = new PdfPCell(phrase);
+            PdfPCell cell = new PdfPCell(phrase);
             cell.BorderWidth = 0;
             cell.PaddingLeft = -40;
             cell.PaddingRight = -40;
@@ -222,14 +220,14 @@ namespace ElsaZa.Constans
             
                 // The margin is sales minus purchase cost. For example, 1000 sold without tax
                 // against 700 bought gives 300.
-                phrase = new Phrase(String.Format(Properties.Translations.String.Totals_excluding_taxes_text, buyHT, useHT, useHT - buyHT, typeDevise), TotalFont);
+                phrase = new Phrase(String.Format(Properties.Translations.String.Totals_excluding_taxes_text, buyHT, sellHT, sellHT - buyHT, typeDevise), TotalFont);
                 cell = new PdfPCell(phrase);
                 cell.BorderWidth = 0;
                 cell.PaddingLeft = -40;
                 cell.PaddingRight = -40;
                 table.AddCell(cell);
 
-                phrase = new Phrase(String.Format(Properties.Translations.String.Totals_including_taxes_text, buyTTC, totalF, totalF - buyTTC, typeDevise), TotalFont);
+                phrase = new Phrase(String.Format(Properties.Translations.String.Totals_including_taxes_text, buyTTC, sellTTC, sellTTC - buyTTC, typeDevise), TotalFont);
                 cell = new PdfPCell(phrase);
                 cell.BorderWidth = 0;
                 cell.PaddingLeft = -40;

@@ -45,11 +45,11 @@ namespace ElsaZa.Constans
 
         /// <summary>
         /// Columns: id, idBonde, client, date, amount, total paid (a real number in every row, so
-        /// that no row loses its cents); newest first. paye compares amounts rounded to cents.
+        /// that no row loses its cents); newest first. The condition compares paye with amounts rounded to cents.
         /// </summary>
-        private static DataTable List(string paye)
+        private static DataTable List(string condition)
         {
-            return Connection.AfichResult("select * from (select f.id,f.idBonde,CASE (c.RS) WHEN '' THEN Trim(c.nom ||\" \"|| c.prenom) ELSE c.RS END,f.dateFacture,f.montant,cast(ifnull((select sum(p.price) from T_Payements p where p.idFacture=f.id),0) as real) paye from T_Factures f, T_Bonde b, T_Client c where f.idBonde=b.id and b.idClt=c.id) l where " + paye + " order by l.id desc");
+            return Connection.AfichResult("select * from (select f.id,f.idBonde,CASE (c.RS) WHEN '' THEN Trim(c.nom ||\" \"|| c.prenom) ELSE c.RS END,f.dateFacture,f.montant,cast(ifnull((select sum(p.price) from T_Payements p where p.idFacture=f.id),0) as real) paye from T_Factures f, T_Bonde b, T_Client c where f.idBonde=b.id and b.idClt=c.id) l where " + condition + " order by l.id desc");
         }
 
         public static DataTable ListFacture()

@@ -118,8 +118,7 @@ namespace ElsaZa.Constans
             // come newest id first.
             string sql = "select c.id, c.nom, c.prenom, c.tele, c.tele2, c.adresse, v.nom as Ville , c.email, c.site, c.RS, c.importateur " +
                 "from T_Fournisseur c, T_Villes v where c.ville=v.id order by c.id desc";
-            DataTable foun = Connection.AfichResult(sql);
-            return foun;
+            return Connection.AfichResult(sql);
         }
 
         public static Fournisseur FournisseurWithID(int id)

@@ -77,16 +77,14 @@ namespace ElsaZa.Forms
                         F_Menu.frmCmd.Close();
 
                         F_Menu.frmCmd = new F_Commandes();
-                        int id_cmd = Convert.ToInt32(dgvListCmd[0, e.RowIndex].Value);
-                        F_Menu.frmCmd.cmd = Commandes.GetCommadeWithId(id_cmd);
+                        F_Menu.frmCmd.cmd = Commandes.GetCommadeWithId(id);
                         F_Menu.frmCmd.MdiParent = F_Menu.frmMenu;
                         F_Menu.frmCmd.Show();
                     }
                     else
                     {
                         F_Menu.frmCmd = new F_Commandes();
-                        int id_cmd = Convert.ToInt32(dgvListCmd[0, e.RowIndex].Value);
-                        F_Menu.frmCmd.cmd = Commandes.GetCommadeWithId(id_cmd);
+                        F_Menu.frmCmd.cmd = Commandes.GetCommadeWithId(id);
                         F_Menu.frmCmd.MdiParent = F_Menu.frmMenu;
                         F_Menu.frmCmd.Show();
                     }
@@ -148,8 +146,7 @@ namespace ElsaZa.Forms
         public void aficheTout()
 
         {
-            DataTable dt = new DataTable();
-            dt = Commandes.ListCommandes();
+            DataTable dt = Commandes.ListCommandes();
             // Clearing a non-empty search box raises TextChanged, which runs a search and afiche
             // before this method refills the grid again.
             this.xTxtRecherche.Clear();

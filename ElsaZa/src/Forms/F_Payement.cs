@@ -77,17 +77,17 @@ namespace ElsaZa.Forms
 
                 // Rejects any amount above what is still owed, so with a total of 1200.50 and 1000
                 // already paid, at most 200.50 is accepted.
-                if (double.Parse((xTxtPrice.Text.Replace('.', Program.CurentSeparatorDecimal))) > (sommTTC - TotaleDavance))
+                if (double.Parse(xTxtPrice.Text.Replace('.', Program.CurentSeparatorDecimal)) > (sommTTC - TotaleDavance))
                 {
                     MessageBox.Show(Translations.String.Greater_price_message, this.xBtnValider.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 if (MessageBox.Show(Translations.String.Confirm_payment_message, this.xBtnValider.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    Payements.Add(idFac, Convert.ToInt32(xTxtTypPayement.SelectedValue), double.Parse((xTxtPrice.Text.Replace('.', Program.CurentSeparatorDecimal))), txtRemarque.Text.Trim());
+                    Payements.Add(idFac, Convert.ToInt32(xTxtTypPayement.SelectedValue), double.Parse(xTxtPrice.Text.Replace('.', Program.CurentSeparatorDecimal)), txtRemarque.Text.Trim());
                     // Each payment is also booked as a negative profit entry of the same amount,
                     // labelled "Fact".
-                    Benefice.Add(-1 * double.Parse((xTxtPrice.Text.Replace('.', Program.CurentSeparatorDecimal))), "Fact");
+                    Benefice.Add(-1 * double.Parse(xTxtPrice.Text.Replace('.', Program.CurentSeparatorDecimal)), "Fact");
                     // The paid total is read back from the store rather than adding the amount
                     // locally, so the labels show what was actually saved.
                     TotaleDavance = Payements.getTotaleDavance(fac.Id);
