@@ -89,8 +89,9 @@ namespace Tests.ElsaZa
         /// <summary>Runs a print with no message box and returns the text of the PDF it opened.</summary>
         public static string Print(Action print)
         {
+            int before = File.Exists(Opened) ? File.ReadAllLines(Opened).Length : 0;
             Assert.Empty(ClosingBoxes(print));
-            return Text(File.ReadAllLines(Opened).Last());
+            return Text(FormsApp.Opened(before + 1).Last());
         }
 
         /// <summary>Runs the action while closing every message box it opens; returns their texts.</summary>

@@ -116,7 +116,7 @@ namespace Tests.ElsaZa
             Connection.ExecuteQuery("update T_Parametre set logo = 'absent.jpg', remarque = 'Merci de votre visite'");
             int id = DataDb.Order();
             Assert.Equal(new[] { "Logo: Sélectionner une Logo dans Parametre" }, DataDb.ClosingBoxes(() => Imprimer.Commande(id)));
-            string text = DataDb.Text(File.ReadAllLines(DataDb.Opened).Last());
+            string text = DataDb.Text(FormsApp.Opened(1).Last());
             Assert.Contains("COMMANDE", text);
             Assert.Contains("Adresse: 1, Example Street", text);
             Assert.Contains("Merci de votre visite", text);
